@@ -1,6 +1,7 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes  ;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes  ;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System;
 using System.Linq;
 using System.Diagnostics; 
@@ -85,9 +86,9 @@ namespace PELNORO
 
         public Document document { get; set; }
         
-        public MigraDoc.DocumentObjectModel.Shapes.TextFrame _nomeFrame { get; set; }
+        public MigraDocCore.DocumentObjectModel.Shapes.TextFrame _nomeFrame { get; set; }
 
-        public MigraDoc.DocumentObjectModel.Shapes.TextFrame _numSocioFrame { get; set; }
+        public MigraDocCore.DocumentObjectModel.Shapes.TextFrame _numSocioFrame { get; set; }
 
 
         /// <summary>
@@ -97,7 +98,7 @@ namespace PELNORO
         public Document CreateCartaoSocio()
         {
             //Nova instacia 
-            document = new MigraDoc.DocumentObjectModel.Document();
+            document = new MigraDocCore.DocumentObjectModel.Document();
             
             //Definição do documento
             document.Info.Title = "Cartão de Sócio Provisório";
@@ -154,14 +155,14 @@ namespace PELNORO
             _cartaoFotoFronte = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Replace(@"file:\", "") + _cartaoFotoFronte;
             _cartaoFotoVerso = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Replace(@"file:\", "") + _cartaoFotoVerso;
 
-            Image imageFronte = _section.AddImage(_cartaoFotoFronte);
+            Image imageFronte = _section.AddImage(ImageSource.FromFile(_cartaoFotoFronte));
             imageFronte.Width = "8.5cm";
             imageFronte.Height = "5.5cm";
             imageFronte.Left = "3.5cm";
 
             _section.AddParagraph();
 
-            Image imageVerso = _section.AddImage(_cartaoFotoVerso);
+            Image imageVerso = _section.AddImage(ImageSource.FromFile(_cartaoFotoVerso));
             imageVerso.Width = "8.5cm";
             imageVerso.Height = "5.5cm";
             imageVerso.Left = "3.5cm";
@@ -179,7 +180,7 @@ namespace PELNORO
             this._nomeFrame.MarginTop = "-10cm";
             this._nomeFrame.Top = "2.25cm";
 
-            MigraDoc.DocumentObjectModel.Paragraph _nomeParagraph = this._nomeFrame.AddParagraph();
+            MigraDocCore.DocumentObjectModel.Paragraph _nomeParagraph = this._nomeFrame.AddParagraph();
             _nomeParagraph.AddText(this._nome);
             _nomeParagraph.Format.Font.Bold = true;
             _nomeParagraph.Format.Font.Name = "Arial Black";
@@ -196,7 +197,7 @@ namespace PELNORO
             this._numSocioFrame.MarginTop = "-11cm";
             this._numSocioFrame.Top = "0.86cm";
             
-            MigraDoc.DocumentObjectModel.Paragraph _numSocioParagraph = this._numSocioFrame.AddParagraph();
+            MigraDocCore.DocumentObjectModel.Paragraph _numSocioParagraph = this._numSocioFrame.AddParagraph();
             // The tabs separate number, issue date and expiry date so they line up with the
             // printed fields on the card image; changing the tab count shifts the columns.
             _numSocioParagraph.AddText(string.Format("{0}\t\t{1}\t{2}", this._numero, this._dataEmissao.ToString("dd-MM-yyyy"), this._dateValidade.ToString("dd-MM-yyyy")));
@@ -205,11 +206,11 @@ namespace PELNORO
             _numSocioParagraph.Format.Font.Size = 8;
 
             //Texto abordagem 
-            MigraDoc.DocumentObjectModel.Paragraph _observacaoParagraph = _section.AddParagraph();
+            MigraDocCore.DocumentObjectModel.Paragraph _observacaoParagraph = _section.AddParagraph();
             _observacaoParagraph.AddText(this._Observacao);
 
             //Data emissao
-            MigraDoc.DocumentObjectModel.Paragraph _dateParagraph = _section.AddParagraph();
+            MigraDocCore.DocumentObjectModel.Paragraph _dateParagraph = _section.AddParagraph();
             _dateParagraph.Format.SpaceBefore = "1cm";
             // Reference adds 5mm before and after, but the explicit SpaceBefore of 1cm set above
             // on this paragraph takes precedence over the style value.

@@ -1,10 +1,11 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System.Reflection;
 using System.IO;
 
@@ -98,7 +99,7 @@ namespace PELNORO
 
             // AddImage only stores the path, so a missing logo file shows up at render time, not
             // here.
-            Image imageO = rowO.Cells[0].AddImage(logo);
+            Image imageO = rowO.Cells[0].AddImage(ImageSource.FromFile(logo));
             imageO.Height = "2cm";
             imageO.LockAspectRatio = true;
             imageO.RelativeVertical = RelativeVertical.Line;
@@ -223,7 +224,7 @@ namespace PELNORO
 
             Row rowD = headerD.AddRow();
             rowD.HeadingFormat = false;
-            Image imageD = rowD.Cells[0].AddImage(logo);
+            Image imageD = rowD.Cells[0].AddImage(ImageSource.FromFile(logo));
             imageD.Height = "2cm";
             imageD.LockAspectRatio = true;
             imageD.RelativeVertical = RelativeVertical.Line;
@@ -420,7 +421,7 @@ namespace PELNORO
             row1.Cells[0].Format.Alignment = ParagraphAlignment.Right;
             row1.Cells[0].MergeRight = 1;
             row1.Cells[2].AddParagraph(string.Format("{0} €", DadosRecibo.ValorPagar));
-            row1.Cells[2].Shading.Color = MigraDoc.DocumentObjectModel.Colors.LightGray;
+            row1.Cells[2].Shading.Color = MigraDocCore.DocumentObjectModel.Colors.LightGray;
             // Draws a box around the amount column of the last three rows (Total, Desconto and
             // Valor a pagar). Its start row is counted from the end, so it stays right however
             // many payments there are.
@@ -499,40 +500,40 @@ namespace PELNORO
         private static void GenerateTwoPagesInOnePage(string filename, string filename1)
         {
             // SinglePage layout makes viewers show one landscape sheet at a time.
-            PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
-            document.PageLayout = PdfSharp.Pdf.PdfPageLayout.SinglePage;
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Verdana", 8, PdfSharp.Drawing.XFontStyle.Bold);
-            PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
-            format.Alignment = PdfSharp.Drawing.XStringAlignment.Center;
-            format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Far;
+            PdfSharpCore.Pdf.PdfDocument document = new PdfSharpCore.Pdf.PdfDocument();
+            document.PageLayout = PdfSharpCore.Pdf.PdfPageLayout.SinglePage;
+            PdfSharpCore.Drawing.XFont font = new PdfSharpCore.Drawing.XFont("Verdana", 8, PdfSharpCore.Drawing.XFontStyle.Bold);
+            PdfSharpCore.Drawing.XStringFormat format = new PdfSharpCore.Drawing.XStringFormat();
+            format.Alignment = PdfSharpCore.Drawing.XStringAlignment.Center;
+            format.LineAlignment = PdfSharpCore.Drawing.XLineAlignment.Far;
 
-            var xPdfForm = PdfSharp.Drawing.XPdfForm.FromFile(filename);
+            var xPdfForm = PdfSharpCore.Drawing.XPdfForm.FromFile(filename);
             // Pages are taken two at a time: page 1 (original) goes on the left half and page 2
             // (duplicate) on the right half. This only pairs them correctly while each section
             // renders to exactly one page; a long payment list that spills onto a second page
             // shifts every later page, so the duplicate would no longer sit beside its original.
             for (int i = 0; i < xPdfForm.PageCount; i += 2)
             {
-                PdfSharp.Pdf.PdfPage newPage = document.AddPage();
-                newPage.Orientation = PdfSharp.PageOrientation.Landscape;
+                PdfSharpCore.Pdf.PdfPage newPage = document.AddPage();
+                newPage.Orientation = PdfSharpCore.PageOrientation.Landscape;
 
                 double width = newPage.Width;
                 double height = newPage.Height;
 
-                PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(newPage);
+                PdfSharpCore.Drawing.XGraphics gfx = PdfSharpCore.Drawing.XGraphics.FromPdfPage(newPage);
 
                 // XPdfForm page numbers are 1-based, so loop index i maps to page i + 1.
                 xPdfForm.PageNumber = i + 1;
                 // Each source portrait page is scaled into half the landscape width and the full
                 // height, so its aspect ratio is not preserved.
-                PdfSharp.Drawing.XRect offset = new PdfSharp.Drawing.XRect(0, 0, width / 2, height);
+                PdfSharpCore.Drawing.XRect offset = new PdfSharpCore.Drawing.XRect(0, 0, width / 2, height);
                 gfx.DrawImage(xPdfForm, offset);
 
                 // With an odd page count the last landscape page gets only a left half.
                 if ((i + 1) < xPdfForm.PageCount)
                 {
                     xPdfForm.PageNumber = i + 2;
-                    offset = new PdfSharp.Drawing.XRect(width / 2, 0, width / 2, height);
+                    offset = new PdfSharpCore.Drawing.XRect(width / 2, 0, width / 2, height);
                     gfx.DrawImage(xPdfForm, offset);
                 }
             }
@@ -552,14 +553,14 @@ namespace PELNORO
 
         private static void AddWaterMarkInAllPages(PdfDocumentRenderer pdfRenderer)
         {
-            foreach (PdfSharp.Pdf.PdfPage page in pdfRenderer.PdfDocument.Pages)
+            foreach (PdfSharpCore.Pdf.PdfPage page in pdfRenderer.PdfDocument.Pages)
             {
                 // Prepend puts the watermark underneath the existing page content, so the receipt
                 // text stays on top of it.
-                PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page, PdfSharp.Drawing.XGraphicsPdfPageOptions.Prepend);
-                PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Verdana", 60, PdfSharp.Drawing.XFontStyle.Bold);
+                PdfSharpCore.Drawing.XGraphics gfx = PdfSharpCore.Drawing.XGraphics.FromPdfPage(page, PdfSharpCore.Drawing.XGraphicsPdfPageOptions.Prepend);
+                PdfSharpCore.Drawing.XFont font = new PdfSharpCore.Drawing.XFont("Verdana", 60, PdfSharpCore.Drawing.XFontStyle.Bold);
                 string draftText = "Documento Provisório";
-                PdfSharp.Drawing.XSize size = gfx.MeasureString(draftText, font);
+                PdfSharpCore.Drawing.XSize size = gfx.MeasureString(draftText, font);
                 // Translating to the centre, rotating, and translating back makes the rotation
                 // turn around the page centre rather than the top-left corner.
                 gfx.TranslateTransform(page.Width / 2, page.Height / 2);
@@ -568,15 +569,15 @@ namespace PELNORO
                 // counter-clockwise.
                 gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
                 gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
-                PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
-                format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
-                format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                PdfSharpCore.Drawing.XStringFormat format = new PdfSharpCore.Drawing.XStringFormat();
+                format.Alignment = PdfSharpCore.Drawing.XStringAlignment.Near;
+                format.LineAlignment = PdfSharpCore.Drawing.XLineAlignment.Near;
                 // Alpha 128 is about half opacity, so the grey stamp does not hide the text it
                 // overlaps.
-                PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(128, 192, 192, 192));
+                PdfSharpCore.Drawing.XBrush brush = new PdfSharpCore.Drawing.XSolidBrush(PdfSharpCore.Drawing.XColor.FromArgb(128, 192, 192, 192));
                 // The text is positioned by its measured size so that its centre falls on the page
                 // centre. With Near alignment the point is the top-left of the text.
-                gfx.DrawString(draftText, font, brush, new PdfSharp.Drawing.XPoint((page.Width - size.Width) / 2, (page.Height - size.Height) / 2), format);
+                gfx.DrawString(draftText, font, brush, new PdfSharpCore.Drawing.XPoint((page.Width - size.Width) / 2, (page.Height - size.Height) / 2), format);
             }
         }
     }

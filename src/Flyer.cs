@@ -1,6 +1,7 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System.IO;
 using System.Diagnostics;
 
@@ -70,7 +71,7 @@ namespace PELNORO
 
         public Document CreateDocument()
         {
-            document = new MigraDoc.DocumentObjectModel.Document();
+            document = new MigraDocCore.DocumentObjectModel.Document();
             document.Info.Title = "Flyers IXTABEX";
             document.Info.Subject = "Gerado a partir do gerador de flyers do IXTABEX";
             document.Info.Author = "[IXTABEX] Clube Desportivo Exemplo";
@@ -107,8 +108,8 @@ namespace PELNORO
             Section _section = document.AddSection();
 
             //Create tabela
-            MigraDoc.DocumentObjectModel.Tables.Table _table = _section.AddTable();
-            _table.Rows.Alignment = MigraDoc.DocumentObjectModel.Tables.RowAlignment.Center;
+            MigraDocCore.DocumentObjectModel.Tables.Table _table = _section.AddTable();
+            _table.Rows.Alignment = MigraDocCore.DocumentObjectModel.Tables.RowAlignment.Center;
             _table.Format.Alignment = ParagraphAlignment.Center;
 
             //borders
@@ -124,7 +125,7 @@ namespace PELNORO
             _table.BottomPadding    = Unit.FromMillimeter(0);
 
             //colunas
-            MigraDoc.DocumentObjectModel.Tables.Column[] _columns = new MigraDoc.DocumentObjectModel.Tables.Column[quantidadeHorizontal];
+            MigraDocCore.DocumentObjectModel.Tables.Column[] _columns = new MigraDocCore.DocumentObjectModel.Tables.Column[quantidadeHorizontal];
 
             //adicionar colunas
            for (int i = 0; i < quantidadeHorizontal; i++)
@@ -134,9 +135,9 @@ namespace PELNORO
             }
 
             //rows
-            MigraDoc.DocumentObjectModel.Tables.Row[] _rows = new MigraDoc.DocumentObjectModel.Tables.Row[quantidadeVertical];
-            MigraDoc.DocumentObjectModel.Tables.Cell[] _cells = new MigraDoc.DocumentObjectModel.Tables.Cell[quantidadeHorizontal * quantidadeVertical];
-            MigraDoc.DocumentObjectModel.Shapes.Image[] _images = new MigraDoc.DocumentObjectModel.Shapes.Image[quantidadeHorizontal * quantidadeVertical];
+            MigraDocCore.DocumentObjectModel.Tables.Row[] _rows = new MigraDocCore.DocumentObjectModel.Tables.Row[quantidadeVertical];
+            MigraDocCore.DocumentObjectModel.Tables.Cell[] _cells = new MigraDocCore.DocumentObjectModel.Tables.Cell[quantidadeHorizontal * quantidadeVertical];
+            MigraDocCore.DocumentObjectModel.Shapes.Image[] _images = new MigraDocCore.DocumentObjectModel.Shapes.Image[quantidadeHorizontal * quantidadeVertical];
 
             int pos = 0;
 
@@ -153,7 +154,7 @@ namespace PELNORO
                     // to horizontal times vertical minus 1.
                     _cells[pos] = _rows[y].Cells[x];
                     
-                    _images[pos] = _cells[pos].AddImage(pathFicheiro);
+                    _images[pos] = _cells[pos].AddImage(ImageSource.FromFile(pathFicheiro));
                     _images[pos].Width = _imagem_largura.ToString() + "mm";
                     _images[pos].Height = _imagem_altura.ToString() + "mm";
                     

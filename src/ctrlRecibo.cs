@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 

@@ -226,7 +226,7 @@ namespace PELNORO
             }
 
 
-            Documento _recibo_pdf = new Documento(_recibo);
+            pdfs.Documento _recibo_pdf = new pdfs.Documento(_recibo);
             _recibo_pdf.GeraRecibo(true);
 
             // Locking sends a second click down the read-only branch, so it prints again instead

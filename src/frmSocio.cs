@@ -297,7 +297,7 @@ namespace PELNORO
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        DocCartaoSocio doc = new DocCartaoSocio(_socio);
+                        pdfs.DocCartaoSocio doc = new pdfs.DocCartaoSocio(_socio);
                         doc.GeraCartaoSocio();
 
                         if (!string.IsNullOrEmpty(_socio.Email))
@@ -335,7 +335,7 @@ namespace PELNORO
             // The card needs an assigned number and a name.
             if (_socio != null && _socio.NumSocio > 0 && !string.IsNullOrEmpty(_socio.NomeCompleto))
             {
-                DocCartaoSocio newDoc = new DocCartaoSocio(_socio);
+                pdfs.DocCartaoSocio newDoc = new pdfs.DocCartaoSocio(_socio);
                 newDoc.GeraCartaoSocio();
             }
             else
@@ -460,7 +460,7 @@ namespace PELNORO
                 //Obter o recibo completo
                 Recibo recibo = MySQL_DB.DevolveReciboByReciboId(reciboid);
 
-                Documento doc = new Documento(recibo);
+                pdfs.Documento doc = new pdfs.Documento(recibo);
                 doc.GeraRecibo(true);
             }
         }

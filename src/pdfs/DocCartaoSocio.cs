@@ -1,7 +1,8 @@
 using PELNORO.Classes;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -140,13 +141,13 @@ namespace PELNORO.pdfs
 
             // Both images are 8.5 x 5.5 cm and indented 3.5 cm so the text frames below can be
             // placed over the card areas.
-            MigraDoc.DocumentObjectModel.Shapes.Image image = section.AddImage(filenameFrente);
+            MigraDocCore.DocumentObjectModel.Shapes.Image image = section.AddImage(ImageSource.FromFile(filenameFrente));
             image.Width = "8.5cm";
             image.Height = "5.5cm";
             image.Left = "3.5cm";
 
             section.AddParagraph();
-            MigraDoc.DocumentObjectModel.Shapes.Image image2 = section.AddImage(filenameVerso);
+            MigraDocCore.DocumentObjectModel.Shapes.Image image2 = section.AddImage(ImageSource.FromFile(filenameVerso));
             image2.Width = "8.5cm";
             image2.Height = "5.5cm";
             image2.Left = "3.5cm";

@@ -1,11 +1,12 @@
 using System;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Fields;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Fields;
+using MigraDocCore.DocumentObjectModel.Shapes.Charts;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System.Diagnostics;
 using System.IO;
 using MySql.Data.MySqlClient;
@@ -153,7 +154,7 @@ namespace PELNORO.pdfs
             // file is missing, it only shows up when the document is rendered.
             path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Replace("file:\\", "") + path;
 
-            Image image = rowHeaderTableO.Cells[0].AddImage(path);
+            Image image = rowHeaderTableO.Cells[0].AddImage(ImageSource.FromFile(path));
             image.Height = "2cm";
             image.LockAspectRatio = true;
             image.RelativeVertical = RelativeVertical.Line;
@@ -285,7 +286,7 @@ namespace PELNORO.pdfs
 
 
             // This reuses the logo path already resolved for the original.
-            Image imageD = rowHeaderTableD.Cells[0].AddImage(path);
+            Image imageD = rowHeaderTableD.Cells[0].AddImage(ImageSource.FromFile(path));
             imageD.Height = "2cm";
             imageD.LockAspectRatio = true;
             imageD.RelativeVertical = RelativeVertical.Line;
@@ -463,7 +464,7 @@ namespace PELNORO.pdfs
             rowTotalToPay.Cells[0].Format.Alignment = ParagraphAlignment.Right;
             rowTotalToPay.Cells[0].MergeRight = 1;
             rowTotalToPay.Cells[2].AddParagraph($"{this.DadosRecibo.ValorPagar:0.00} €");
-            rowTotalToPay.Cells[2].Shading.Color = MigraDoc.DocumentObjectModel.Colors.LightGray;
+            rowTotalToPay.Cells[2].Shading.Color = MigraDocCore.DocumentObjectModel.Colors.LightGray;
 
             // Draws a 0.75pt box around column 2 of the last two rows, "Desconto" and "Valor a
             // pagar". The row index is Rows.Count - 2 with a height of 2, so this depends on those
@@ -575,33 +576,33 @@ namespace PELNORO.pdfs
         /// </summary>
         private static void GenerateTwoPagesInOnePage(string filename, string filename1)
         {
-            PdfSharp.Pdf.PdfDocument docu = new PdfSharp.Pdf.PdfDocument(); // new instance
-            docu.PageLayout = PdfSharp.Pdf.PdfPageLayout.SinglePage; // prevent one page from covering the other
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Verdana", 8, PdfSharp.Drawing.XFontStyle.Bold);
-            PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
-            format.Alignment = PdfSharp.Drawing.XStringAlignment.Center;
-            format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Far;
-            PdfSharp.Drawing.XGraphics xgraph;
-            PdfSharp.Drawing.XRect rect;
+            PdfSharpCore.Pdf.PdfDocument docu = new PdfSharpCore.Pdf.PdfDocument(); // new instance
+            docu.PageLayout = PdfSharpCore.Pdf.PdfPageLayout.SinglePage; // prevent one page from covering the other
+            PdfSharpCore.Drawing.XFont font = new PdfSharpCore.Drawing.XFont("Verdana", 8, PdfSharpCore.Drawing.XFontStyle.Bold);
+            PdfSharpCore.Drawing.XStringFormat format = new PdfSharpCore.Drawing.XStringFormat();
+            format.Alignment = PdfSharpCore.Drawing.XStringAlignment.Center;
+            format.LineAlignment = PdfSharpCore.Drawing.XLineAlignment.Far;
+            PdfSharpCore.Drawing.XGraphics xgraph;
+            PdfSharpCore.Drawing.XRect rect;
 
-            PdfSharp.Drawing.XPdfForm form = PdfSharp.Drawing.XPdfForm.FromFile(filename); // import source PDF
+            PdfSharpCore.Drawing.XPdfForm form = PdfSharpCore.Drawing.XPdfForm.FromFile(filename); // import source PDF
 
             for (int i = 0; i < form.PageCount; i += 2) // step by 2
             {
-                PdfSharp.Pdf.PdfPage page = docu.AddPage();
-                page.Orientation = PdfSharp.PageOrientation.Landscape;
+                PdfSharpCore.Pdf.PdfPage page = docu.AddPage();
+                page.Orientation = PdfSharpCore.PageOrientation.Landscape;
                 double pgwidth = page.Width;  // get new page size
                 double pgheight = page.Height;
-                xgraph = PdfSharp.Drawing.XGraphics.FromPdfPage(page); // get graph of new page
+                xgraph = PdfSharpCore.Drawing.XGraphics.FromPdfPage(page); // get graph of new page
                 // draw left hand source page
                 form.PageNumber = (i) + 1; // adjust page number
-                rect = new PdfSharp.Drawing.XRect(0, 0, pgwidth / 2, pgheight); // set left side rectangle for image
+                rect = new PdfSharpCore.Drawing.XRect(0, 0, pgwidth / 2, pgheight); // set left side rectangle for image
                 xgraph.DrawImage(form, rect);
                 // conditionally right hand source page
                 if (i + 1 < form.PageCount)
                 {
                     form.PageNumber = (i + 1) + 1; // adjust page number
-                    rect = new PdfSharp.Drawing.XRect(pgwidth / 2, 0, pgwidth / 2, pgheight); // set right side rectangle for image
+                    rect = new PdfSharpCore.Drawing.XRect(pgwidth / 2, 0, pgwidth / 2, pgheight); // set right side rectangle for image
                     xgraph.DrawImage(form, rect);
                 }
             }
@@ -624,10 +625,10 @@ namespace PELNORO.pdfs
             {
                 // Prepend draws the watermark beneath the existing page content, so the text stays
                 // readable over it.
-                PdfSharp.Drawing.XGraphics xGraph = PdfSharp.Drawing.XGraphics.FromPdfPage(page, PdfSharp.Drawing.XGraphicsPdfPageOptions.Prepend);
-                PdfSharp.Drawing.XFont f = new PdfSharp.Drawing.XFont("Verdana", 60, PdfSharp.Drawing.XFontStyle.Bold);
+                PdfSharpCore.Drawing.XGraphics xGraph = PdfSharpCore.Drawing.XGraphics.FromPdfPage(page, PdfSharpCore.Drawing.XGraphicsPdfPageOptions.Prepend);
+                PdfSharpCore.Drawing.XFont f = new PdfSharpCore.Drawing.XFont("Verdana", 60, PdfSharpCore.Drawing.XFontStyle.Bold);
                 string text = "Documento Provisório";
-                PdfSharp.Drawing.XSize s = xGraph.MeasureString(text, f);
+                PdfSharpCore.Drawing.XSize s = xGraph.MeasureString(text, f);
 
                 // The rotation is made around the page centre: move to the centre, rotate, then
                 // move back.
@@ -637,14 +638,14 @@ namespace PELNORO.pdfs
                 xGraph.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
                 xGraph.TranslateTransform(-page.Width / 2, -page.Height / 2);
 
-                PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
-                format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
-                format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                PdfSharpCore.Drawing.XStringFormat format = new PdfSharpCore.Drawing.XStringFormat();
+                format.Alignment = PdfSharpCore.Drawing.XStringAlignment.Near;
+                format.LineAlignment = PdfSharpCore.Drawing.XLineAlignment.Near;
                 // Alpha 128 of 255 gives a light grey at about 50% opacity.
-                PdfSharp.Drawing.XBrush bBrush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(128, 192, 192, 192));
+                PdfSharpCore.Drawing.XBrush bBrush = new PdfSharpCore.Drawing.XSolidBrush(PdfSharpCore.Drawing.XColor.FromArgb(128, 192, 192, 192));
                 // Offsets by half the measured text size so the text is centred on the rotation
                 // point.
-                xGraph.DrawString(text, f, bBrush, new PdfSharp.Drawing.XPoint((page.Width - s.Width) / 2, (page.Height - s.Height) / 2), format);
+                xGraph.DrawString(text, f, bBrush, new PdfSharpCore.Drawing.XPoint((page.Width - s.Width) / 2, (page.Height - s.Height) / 2), format);
             }
         }
         #endregion

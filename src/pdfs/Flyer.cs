@@ -1,8 +1,9 @@
 using PELNORO.Classes;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System.IO;
 using System.Diagnostics;
 
@@ -90,10 +91,10 @@ namespace PELNORO.pdfs
         {
             // Zero page margins let the table use the full 210 x 297 mm sheet that the card sizes
             // are computed from.
-            document.DefaultPageSetup.LeftMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0);
-            document.DefaultPageSetup.RightMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0);
-            document.DefaultPageSetup.TopMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0);
-            document.DefaultPageSetup.BottomMargin = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(0);
+            document.DefaultPageSetup.LeftMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0);
+            document.DefaultPageSetup.RightMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0);
+            document.DefaultPageSetup.TopMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0);
+            document.DefaultPageSetup.BottomMargin = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(0);
         }
 
         /// <summary>
@@ -121,12 +122,12 @@ namespace PELNORO.pdfs
             // Gray borders only when cutting lines are requested; otherwise the table shows no
             // borders.
             if (withMargins) _table.Borders.Color = Colors.Gray;
-            _table.Rows.Alignment = MigraDoc.DocumentObjectModel.Tables.RowAlignment.Center;
-            _table.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
-            _table.LeftPadding = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(0);
-            _table.RightPadding = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(0);
-            _table.TopPadding = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(0);
-            _table.BottomPadding = MigraDoc.DocumentObjectModel.Unit.FromMillimeter(0);
+            _table.Rows.Alignment = MigraDocCore.DocumentObjectModel.Tables.RowAlignment.Center;
+            _table.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
+            _table.LeftPadding = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(0);
+            _table.RightPadding = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(0);
+            _table.TopPadding = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(0);
+            _table.BottomPadding = MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(0);
 
             #endregion
 
@@ -140,7 +141,7 @@ namespace PELNORO.pdfs
             {
                 // Column widths match the image width, so each image fills its cell with no
                 // padding.
-                columnsTable[i] = _table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromMillimeter(cardWidth));
+                columnsTable[i] = _table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromMillimeter(cardWidth));
             }
 
             #endregion
@@ -161,22 +162,22 @@ namespace PELNORO.pdfs
                     cellsTable[counter] = rowsTable[i].Cells[j];
                     // The same image file is placed in every cell, so pathFicheiro must be set
                     // before rendering.
-                    card_Image[counter] = cellsTable[counter].AddImage(pathFicheiro);
+                    card_Image[counter] = cellsTable[counter].AddImage(ImageSource.FromFile(pathFicheiro));
                     card_Image[counter].Width = cardWidth + "mm";
                     card_Image[counter].Height = cardHeigth + "mm";
-                    card_Image[counter].RelativeHorizontal = MigraDoc.DocumentObjectModel.Shapes.RelativeHorizontal.Column;
-                    card_Image[counter].RelativeVertical = MigraDoc.DocumentObjectModel.Shapes.RelativeVertical.Line;
+                    card_Image[counter].RelativeHorizontal = MigraDocCore.DocumentObjectModel.Shapes.RelativeHorizontal.Column;
+                    card_Image[counter].RelativeVertical = MigraDocCore.DocumentObjectModel.Shapes.RelativeVertical.Line;
 
                     // Alternates the anchor side by the running cell index across the whole grid,
                     // not by column; with an odd column count, the same column flips sides from
                     // row to row.
                     if (counter % 2 == 0)
                     {
-                        card_Image[counter].Left = MigraDoc.DocumentObjectModel.Shapes.ShapePosition.Left;
+                        card_Image[counter].Left = MigraDocCore.DocumentObjectModel.Shapes.ShapePosition.Left;
                     }
                     else
                     {
-                        card_Image[counter].Left = MigraDoc.DocumentObjectModel.Shapes.ShapePosition.Right;
+                        card_Image[counter].Left = MigraDocCore.DocumentObjectModel.Shapes.ShapePosition.Right;
                     }
                     counter++;
                 }

@@ -1,0 +1,14 @@
+namespace PELNORO
+{
+    /// <summary>
+    /// Stored as the combo index, so the values run 0, 1, 2… in declaration order.
+    /// </summary>
+    public enum EstadoCivil
+    {
+        Solteiro,
+        Casado,
+        Divorciado,
+        Viuvo,
+        UniaoDeFacto
+    }
+}

@@ -1,0 +1,9 @@
+namespace PELNORO
+{
+    public enum TipoForm
+    {
+        Novo,
+        Actualizar,
+        Consultar
+    }
+}
