@@ -92,9 +92,9 @@ namespace PELNORO
             cbPolo.SelectedValue = _recibo.LocalId;
             // DateTime.MinValue stands for no date, and today is shown instead.
             if (_recibo.DataEmissao > DateTime.MinValue)
-                dtDatEmissao.Text = _recibo.DataEmissao.ToString("dd-MM-yyyy");
+                dtDatEmissao.Text = _recibo.DataEmissao.ToShortDateString();
             else
-                dtDatEmissao.Text = DateTime.Now.ToString("dd-MM-yyyy"); 
+                dtDatEmissao.Text = DateTime.Now.ToShortDateString();
             txtObservacao.Text = _recibo.Descricao;
             // A whole amount loses its ".00" when the format produced a dot: 25 gives "25.00",
             // shown as "25".

@@ -71,7 +71,8 @@ namespace PELNORO.pdfs
             string filename = ConfigurationManager.DocumentsCartaoSocioPath + "Cartão N.º " + _numero + ".pdf";
             renderer.PdfDocument.Save(filename);
             renderer.PdfDocument.Close();
-            Process.Start(filename);
+            // Under Mono a document can't be shell-opened; the desktop's opener takes it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + filename + "\""); else Process.Start(filename);
         }
 
         /// <summary>
@@ -134,10 +135,10 @@ namespace PELNORO.pdfs
             string filenameVerso = "\\Images\\CartaoSocioProvisorioVerso.png";
 
 
-            // CodeBase is a file URI; taking its directory and removing "file:\" leaves a local
-            // folder path, so the images are looked up under Images beside the executable.
-            filenameFrente = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase).Replace(@"file:\", "") + filenameFrente;
-            filenameVerso = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase).Replace(@"file:\", "") + filenameVerso;
+            // CodeBase is a file URI; the directory of its LocalPath is the local folder of the
+            // executable, on Windows and on Mono, so the images are looked up under Images beside it.
+            filenameFrente = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath) + filenameFrente;
+            filenameVerso = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath) + filenameVerso;
 
             // Both images are 8.5 x 5.5 cm and indented 3.5 cm so the text frames below can be
             // placed over the card areas.

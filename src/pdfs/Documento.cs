@@ -150,9 +150,9 @@ namespace PELNORO.pdfs
 
             var path = @"\Images\logo.png";
             // The logo is resolved relative to the executing assembly's folder. CodeBase is a URI,
-            // and removing "file:\\" after GetDirectoryName turns it into a local path. If the
-            // file is missing, it only shows up when the document is rendered.
-            path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Replace("file:\\", "") + path;
+            // and its LocalPath is the local file path on Windows and on Mono. If the file is
+            // missing, it only shows up when the document is rendered.
+            path = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath) + path;
 
             Image image = rowHeaderTableO.Cells[0].AddImage(ImageSource.FromFile(path));
             image.Height = "2cm";
@@ -565,7 +565,8 @@ namespace PELNORO.pdfs
 
             GenerateTwoPagesInOnePage(fileOriginal, file);
             if (show) {
-                Process.Start(file);
+                // Under Mono a document can't be shell-opened; the desktop's opener takes it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + file + "\""); else Process.Start(file);
             }
         }
 

@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Starts the SMTP stand-in (server.py) in the background, unless something already answers on the
+# smtp_port of the settings file $1: makes its certificate for localhost (one for all its instances,
+# in .data/smtp-cert), trusts it for Mono, and keeps the messages in $2/mail (default .data/smtp).
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+settings=$1
+dir=${2:-$here/../../.data/smtp}
+port=$(/usr/bin/python3 -c "import sys, xml.etree.ElementTree as E; print({e.get('key'): e.get('value') for e in E.parse(sys.argv[1]).iter('add')}['smtp_port'])" "$settings")
+if (exec 3<>"/dev/tcp/localhost/$port") 2>/dev/null; then exit 0; fi
+cert=$here/../../.data/smtp-cert
+mkdir -p "$dir" "$cert"
+if [ ! -f "$cert/cert.pem" ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 365 -keyout "$cert/key.pem" -out "$cert/cert.pem" \
+    -subj /CN=localhost -addext subjectAltName=DNS:localhost 2>/dev/null
+fi
+cert-sync --user "$cert/cert.pem" >/dev/null
+/usr/bin/python3 "$here/server.py" "$settings" "$port" "$cert/cert.pem" "$cert/key.pem" "$dir/mail" >"$dir/server.log" 2>&1 &
+for _ in $(seq 30); do (exec 3<>"/dev/tcp/localhost/$port") 2>/dev/null && exit 0; sleep 0.5; done
+echo "SMTP stand-in did not start: see $dir/server.log" >&2; exit 1

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELNORO.Tests
+{
+    [Collection("PELNORO")]
+    public class ReciboTests
+    {
+        /// <summary>
+        /// A new receipt form (for the member, if any) with two payment lines typed in: Inscrição
+        /// 12,5 and Seguro Federativo 7.5.
+        /// </summary>
+        internal static frmRecibo ReciboComLinhas(Socio s)
+        {
+            frmRecibo frm = s == null ? new frmRecibo() : new frmRecibo(s);
+            frm.Show();
+            DataGridView grid = Ui.Controlo<DataGridView>(frm, "dgTiposPagamentos");
+            grid.Rows.Add(1, "Quota", "12,5");
+            grid.Rows.Add(3, null, "7.5");
+            Ui.Chama(frm, "dgTiposPagamentos_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 1));
+            return frm;
+        }
+
+        internal static Recibo ReciboGravado(Socio s)
+        {
+            Recibo r = new Recibo { Socio = s, DataEmissao = DateTime.Today, TipoSocioId = 1, ModalidadeId = 2, LocalId = 3, Total = 20, ValorPagar = 20 };
+            r.ListaPagamentos.Add(new Pagamento { TipoPagamentoId = 4, Descricao = "Fato de treino", Valor = 20 });
+            r.NumRecibo = MySQL_DB.InsereNovoRecibo(r).Value.ToString();
+            return r;
+        }
+
+        [Fact]
+        public void GuardaReciboQueListaNosPagamentosEReabreSoLeitura()
+        {
+            Socio s = Ui.NovoSocio();
+            string num;
+            using (frmRecibo frm = ReciboComLinhas(s))
+            {
+                using (Modais m = new Modais(Modais.Botao(DialogResult.No)))
+                {
+                    Ui.Chama(frm, "btnGuardarImprimir_Click");
+                    Assert.Contains("Pretende enviar o email ao sócio '" + s.NomeCompleto + "'?", Assert.Single(m.Textos));
+                }
+                num = Ui.Controlo<TextBox>(frm, "txtNumRecibo").Text;
+                Assert.Matches(@"^\d+/" + DateTime.Today.Year + "$", num);
+                Assert.False(Ui.Controlo<DataGridView>(frm, "dgTiposPagamentos").Enabled);
+                Assert.Equal("Imprimir", Ui.Controlo<Button>(frm, "btnGuardarImprimir").Text);
+                PdfTests.VerificaRecibo(num, s.NomeCompleto);
+            }
+
+            int reciboId;
+            using (frmSocio frmS = new frmSocio(TipoForm.Actualizar, s.PessoaId))
+            {
+                frmS.Show();
+                DataGridViewRow linha = Assert.Single(Ui.Controlo<DataGridView>(frmS, "dgPagamentos").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(num, linha.Cells["NumRecibo"].Value);
+                Assert.Equal(12.5m, Convert.ToDecimal(linha.Cells["Inscricao"].Value));
+                Assert.Equal(7.5m, Convert.ToDecimal(linha.Cells["SeguroFederativo"].Value));
+                Assert.Equal(0m, Convert.ToDecimal(linha.Cells["EquipamentoDesportivo"].Value));
+                reciboId = Convert.ToInt32(linha.Cells["ReciboId"].Value);
+            }
+
+            Recibo gravado = MySQL_DB.DevolveReciboByReciboId(reciboId);
+            Assert.Equal(20, gravado.Total);
+            Assert.Equal(new[] { "Inscrição", "Seguro Federativo" }, gravado.ListaPagamentos.Select(p => p.TipoPagamento));
+            Assert.Equal(s.Morada.Morada, gravado.Socio.Morada.Morada);
+            using (frmRecibo leitura = new frmRecibo(true, reciboId))
+            {
+                leitura.Show();
+                Assert.Equal(num, Ui.Controlo<TextBox>(leitura, "txtNumRecibo").Text);
+                Assert.Equal(s.NomeCompleto, Ui.Controlo<TextBox>(leitura, "txtNome").Text);
+                Assert.Equal(2, Ui.Controlo<DataGridView>(leitura, "dgTiposPagamentos").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.False(Ui.Controlo<TextBox>(leitura, "txtNome").Enabled);
+                Assert.True(Ui.Controlo<Button>(leitura, "btnGuardarImprimir").Enabled);
+                Assert.True(Ui.Controlo<Button>(leitura, "btnEmail").Enabled);
+            }
+        }
+
+        [Fact]
+        public void NumeraRecibosPorAnoDeEmissao()
+        {
+            Socio s = Ui.NovoSocio();
+            Func<int, string> insere = ano => MySQL_DB.InsereNovoRecibo(new Recibo { Socio = s, DataEmissao = new DateTime(ano, 3, 1) }).Value.ToString();
+            Assert.Equal("1/2031", insere(2031));
+            Assert.Equal("2/2031", insere(2031));
+            Assert.Equal("1/2032", insere(2032));
+        }
+
+        [Fact]
+        public void ReciboSemSocioFalhaSemNumeroENaoBloqueia()
+        {
+            using (frmRecibo frm = ReciboComLinhas(null))
+            using (Modais m = new Modais(Modais.Botao(DialogResult.OK)))
+            {
+                Ui.Chama(frm, "btnGuardarImprimir_Click");
+                Assert.StartsWith("Erro ao guardar o recibo", Assert.Single(m.Textos));
+                Assert.Equal("", Ui.Controlo<TextBox>(frm, "txtNumRecibo").Text);
+                Assert.True(Ui.Controlo<DataGridView>(frm, "dgTiposPagamentos").Enabled);
+            }
+        }
+    }
+}

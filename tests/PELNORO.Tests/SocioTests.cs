@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELNORO.Tests
+{
+    [Collection("PELNORO")]
+    public class SocioTests
+    {
+        internal static void PreencheDadosPessoais(frmSocio frm, string nome, string email)
+        {
+            Ui.Texto(frm, "txtNome", nome);
+            Ui.Texto(frm, "txtMorada", "Rua Nova, 2");
+            Ui.Texto(frm, "txtCodigoPostal", "3810-000");
+            Ui.Texto(frm, "txtLocalidade", "Ílhavo");
+            Ui.Texto(frm, "txtCidade", "Aveiro");
+            Ui.Texto(frm, "txtPais", "Portugal");
+            Ui.Texto(frm, "txtCartaoCidadao", "87654321");
+            Ui.Texto(frm, "txtNIF", "987654321");
+            Ui.Texto(frm, "txtTelefone", "234111111");
+            Ui.Texto(frm, "txtTelemovel", "919999999");
+            Ui.Texto(frm, "txtEmail", email);
+            Ui.Controlo<ComboBox>(frm, "cbEstadoCivil").SelectedIndex = 1;
+            Ui.Controlo<ComboBox>(frm, "cbSexo").SelectedIndex = 1;
+        }
+
+        [Fact]
+        public void RegistaNovoSocioEOGuardarSeguinteActualiza()
+        {
+            string nome = "Rui Maria Registo" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (frmSocio frm = new frmSocio(TipoForm.Novo))
+            {
+                frm.Show();
+                PreencheDadosPessoais(frm, nome, "rui@mail.example");
+                using (Modais m = new Modais(Modais.Clica("btnOk_Click"), Modais.Botao(DialogResult.No)))
+                {
+                    Ui.Chama(frm, "btnGuardar_Click");
+                    Assert.Equal("frmTipoSocio", m.Textos[0]);
+                    Assert.StartsWith("Sócio inserido com sucesso.", m.Textos[1]);
+                }
+                Socio socio = Ui.Controlo<Socio>(frm, "_socio");
+                Socio gravado = MySQL_DB.DevolveSocioByPessoaId(socio.PessoaId);
+                Assert.Equal(nome, gravado.NomeCompleto);
+                Assert.Equal("Rui", gravado.NomeProprio);
+                Assert.Equal(socio.NumSocio, gravado.NumSocio);
+                Assert.Equal("Ílhavo", gravado.Morada.Localidade);
+                Assert.Equal((int)EstadoCivil.Casado, gravado.EstadoCivil);
+                Assert.Equal((int)Sexo.Feminino, gravado.Sexo);
+                // The type chosen after the insert is saved by the next click, now an update.
+                Assert.Empty(gravado.ListaHistoricoTipoSocio);
+                Assert.Equal("Atualizar", Ui.Controlo<Button>(frm, "btnGuardar").Text);
+
+                using (new Modais(Modais.Botao(DialogResult.No)))
+                    Ui.Chama(frm, "btnGuardar_Click");
+                Assert.Single(MySQL_DB.DevolveHistoricoTipoSocioBySocioId(socio.SocioId));
+                Assert.Equal(socio.NumSocio + 1, MySQL_DB.DevolveNewNumSocio());
+            }
+        }
+
+        [Fact]
+        public void GuardarSemCamposObrigatoriosAssinalaENaoGrava()
+        {
+            int proximo = MySQL_DB.DevolveNewNumSocio();
+            using (frmSocio frm = new frmSocio(TipoForm.Novo))
+            using (Modais m = new Modais(Modais.Botao(DialogResult.OK)))
+            {
+                frm.Show();
+                Ui.Texto(frm, "txtNome", "Sem Contactos");
+                Ui.Chama(frm, "btnGuardar_Click");
+                Assert.Equal("Por favor preencha os campos assinalados.", Assert.Single(m.Textos));
+                Assert.True(Ui.Controlo<Label>(frm, "lblEmailError").Visible);
+                Assert.False(Ui.Controlo<Label>(frm, "lblNomeError").Visible);
+            }
+            Assert.Equal(proximo, MySQL_DB.DevolveNewNumSocio());
+        }
+
+        [Fact]
+        public void MenuPrincipalAbreEcransEEncontraSocio()
+        {
+            Socio s = Ui.NovoSocio();
+            using (frmPrincipal principal = new frmPrincipal())
+            {
+                principal.Show();
+                Ui.Chama(principal, "novoSocioToolStripMenuItem_Click");
+                Ui.Chama(principal, "novoReciboToolStripMenuItem_Click");
+                Ui.Chama(principal, "pesquisarSocioToolStripMenuItem_Click");
+                frmPesquisa pesquisa = principal.MdiChildren.OfType<frmPesquisa>().Single();
+                Ui.Texto(pesquisa, "txtPesquisa", s.NomeCompleto.Substring(4));
+                Assert.Equal(1, Ui.Controlo<DataGridView>(pesquisa, "dgSocios").Rows.Count);
+
+                Ui.Chama(pesquisa, "btnSelecionar_Click");
+                Assert.True(pesquisa.IsDisposed);
+                frmSocio encontrado = principal.MdiChildren.OfType<frmSocio>().Single(f => Ui.Controlo<TextBox>(f, "txtNome").Text == s.NomeCompleto);
+                Assert.Equal(s.NumSocio.ToString(), Ui.Controlo<TextBox>(encontrado, "txtNumSocio").Text);
+                Assert.Equal("Atualizar", Ui.Controlo<Button>(encontrado, "btnGuardar").Text);
+                Assert.Single(principal.MdiChildren.OfType<frmRecibo>());
+            }
+        }
+
+        [Fact]
+        public void AlteraSocioComHistoricoSeguroENotaApagada()
+        {
+            Socio s = Ui.NovoSocio();
+            s.ListaOcorrencia.Add(new Ocorrencia { DataInicio = new DateTime(2026, 1, 2), Descricao = "Nota antiga" });
+            Assert.True(MySQL_DB.ActualizaSocio(s).IsInsertedSuccessfully);
+
+            using (frmSocio frm = new frmSocio(TipoForm.Actualizar, s.PessoaId))
+            {
+                frm.Show();
+                using (new Modais(Modais.Clica("btnOk_Click")))
+                    Ui.Chama(frm, "btnNovo_Click");
+                using (new Modais(Modais.Botao(DialogResult.Cancel)))
+                    Ui.Chama(frm, "btnNovoSeguro_Click");
+                using (new Modais(Modais.Clica("btnOk_Click", f => Ui.Texto(f, "txtNApolice", "AP-77"))))
+                    Ui.Chama(frm, "btnNovoSeguro_Click");
+
+                Ui.Chama(frm, "gvObservacoes_CellContentClick", null, new DataGridViewCellEventArgs(4, 0));
+                Assert.Equal("Nota antiga", Ui.Controlo<TextBox>(frm, "txtDescricao").Text);
+                Ui.Chama(frm, "btnDelete_Click");
+                Ui.Texto(frm, "txtDescricao", "Nota nova");
+                Ui.Chama(frm, "btnInserir_Click");
+                Ui.Texto(frm, "txtMorada", "Rua Mudada, 9");
+
+                using (Modais m = new Modais(Modais.Botao(DialogResult.No)))
+                {
+                    Ui.Chama(frm, "btnGuardar_Click");
+                    Assert.StartsWith("Sócio actualizado com sucesso.", Assert.Single(m.Textos));
+                }
+            }
+
+            Socio gravado = MySQL_DB.DevolveSocioByPessoaId(s.PessoaId);
+            Assert.Equal("Rua Mudada, 9", gravado.Morada.Morada);
+            Assert.Equal(s.Morada.EnderecoId, gravado.Morada.EnderecoId);
+            HistoricoTipoSocio h = Assert.Single(gravado.ListaHistoricoTipoSocio);
+            Assert.Equal("Efetivo", h.NomeTipoSocio);
+            Assert.Equal("Futebol", h.NomeModalidade);
+            Assert.Equal("Sede", h.NomeLocal);
+            Assert.Null(h.DataFim);
+            Assert.Equal("AP-77", Assert.Single(gravado.ListaSeguro).NApolice);
+            Assert.Equal("Nota nova", Assert.Single(gravado.ListaOcorrencia).Descricao);
+        }
+    }
+}
