@@ -7,8 +7,9 @@ cd "$here"
 dotnet build tests/PELNORO.Tests -nologo -v q
 ./db.sh pelnoro_test --fresh
 stubs/smtp/start.sh tests/PELNORO.Tests/app.config "$here/.data/smtp-test"
-run=$here/.data/test-run
-rm -rf "$run" && mkdir -p "$run" && cd "$run"
-export PELNORO_MAIL_DIR=$here/.data/smtp-test/mail XDG_OPEN_LOG=$run/xdg-open.log PATH=$here/stubs:$PATH
+# The runner works in the tests' folder, where their settings put the documents.
+bin=$here/tests/PELNORO.Tests/bin/Debug/net48
+rm -rf "$bin/Documentos" "$here/.data/xdg-open.log"
+export PELNORO_MAIL_DIR=$here/.data/smtp-test/mail XDG_OPEN_LOG=$here/.data/xdg-open.log PATH=$here/stubs:$PATH
 LANG=pt_PT.UTF-8 MONO_IOMAP=all xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-  "$here/tests/PELNORO.Tests/bin/Debug/net48/PELNORO.Tests.dll" "$@"
+  "$bin/PELNORO.Tests.dll" "$@"

@@ -140,6 +140,7 @@ namespace PELNORO
 
             // Each combo needs a selected value; int.Parse fails on an empty selection.
             _recibo.TipoSocioId = int.Parse(cbTipoSocio.SelectedValue.ToString());
+            _recibo.TipoSocio = cbTipoSocio.Text;
 
             _recibo.Modalidade = cbModalidade.Text;
             _recibo.ModalidadeId = int.Parse(cbModalidade.SelectedValue.ToString());

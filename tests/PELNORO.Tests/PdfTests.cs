@@ -27,6 +27,7 @@ namespace PELNORO.Tests
             Assert.Contains("ORIGINAL", texto);
             Assert.Contains("DUPLICADO", texto);
             Assert.Contains(nome, texto);
+            Assert.Contains("Tipo de Sócio: Efetivo", texto);
             Assert.Equal(Path.GetFullPath(lado), Path.GetFullPath(Ui.Abertos().Last()));
         }
 
