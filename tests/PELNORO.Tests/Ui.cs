@@ -87,7 +87,7 @@ namespace PELNORO.Tests
 
         public static string TextoPdf(string ficheiro)
         {
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + ficheiro + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + ficheiro + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
             string texto = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return texto;
