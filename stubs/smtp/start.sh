@@ -16,6 +16,8 @@ if [ ! -f "$cert/cert.pem" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 365 -keyout "$cert/key.pem" -out "$cert/cert.pem" \
     -subj /CN=localhost -addext subjectAltName=DNS:localhost 2>/dev/null
 fi
+# Twice: where an older certificate of the same name was trusted, the first call drops both.
+cert-sync --user "$cert/cert.pem" >/dev/null
 cert-sync --user "$cert/cert.pem" >/dev/null
 /usr/bin/python3 "$here/server.py" "$settings" "$port" "$cert/cert.pem" "$cert/key.pem" "$dir/mail" >"$dir/server.log" 2>&1 &
 for _ in $(seq 30); do (exec 3<>"/dev/tcp/localhost/$port") 2>/dev/null && exit 0; sleep 0.5; done
