@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using Xunit;
 
@@ -139,6 +140,37 @@ namespace PELNORO.Tests
             Assert.Null(h.DataFim);
             Assert.Equal("AP-77", Assert.Single(gravado.ListaSeguro).NApolice);
             Assert.Equal("Nota nova", Assert.Single(gravado.ListaOcorrencia).Descricao);
+        }
+    
+        [Fact]
+        public void ActualizarComMoradaSemIdInsereUmaNovaMorada()
+        {
+            Socio s = Ui.NovoSocio();
+            int antiga = s.Morada.EnderecoId;
+            s.Morada = new Endereco { Morada = "Largo Novo, 5", CodigoPostal = "3800-100", Localidade = "Aveiro", Cidade = "Aveiro", Pais = "Portugal" };
+            Assert.True(MySQL_DB.ActualizaSocio(s).IsInsertedSuccessfully);
+
+            Endereco gravada = MySQL_DB.DevolveSocioByPessoaId(s.PessoaId).Morada;
+            Assert.NotEqual(antiga, gravada.EnderecoId);
+            Assert.Equal("Largo Novo, 5", gravada.Morada);
+        }
+
+        [Fact]
+        public void InsercaoFalhadaDevolveOErroENaoDeixaNadaGravado()
+        {
+            Socio existente = Ui.NovoSocio();
+            Socio repetido = new Socio { NomeCompleto = "Numero Repetido " + Guid.NewGuid().ToString("N"), NumSocio = existente.NumSocio, DataNascimento = new DateTime(2000, 1, 1) };
+
+            BaseReturnValue result = MySQL_DB.InsereNovoSocio(repetido);
+            Assert.False(result.IsInsertedSuccessfully);
+            Assert.StartsWith("Erro ao inserir o sócio: Duplicate entry", result.Message);
+            using (MySqlConnection con = new MySqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["PELNORO"].ConnectionString))
+            {
+                con.Open();
+                MySqlCommand cmd = new MySqlCommand("SELECT COUNT(*) FROM pessoa WHERE NomeCompleto = @nome", con);
+                cmd.Parameters.AddWithValue("@nome", repetido.NomeCompleto);
+                Assert.Equal(0L, (long)cmd.ExecuteScalar());
+            }
         }
     }
 }
