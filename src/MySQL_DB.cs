@@ -112,6 +112,11 @@ namespace PELNORO
             return new object[] { e.Morada, e.CodigoPostal, e.Localidade, e.Cidade, e.Pais, e.EnderecoId };
         }
 
+        private static int InsereEndereco(MySqlConnection con, MySqlTransaction tr, Endereco e)
+        {
+            return Executa(con, tr, "INSERT INTO endereco (Morada, CodigoPostal, Localidade, Cidade, Pais) VALUES (@p0, @p1, @p2, @p3, @p4)", ValoresEndereco(e));
+        }
+
         private static object[] ValoresPessoa(Socio s)
         {
             return new object[] { s.NomeCompleto, s.NomeProprio, s.Apelido, s.DataNascimento, s.NIF, s.Morada.EnderecoId,
@@ -123,7 +128,7 @@ namespace PELNORO
         {
             BaseReturnValue result = Transacao((con, tr) =>
             {
-                s.Morada.EnderecoId = Executa(con, tr, "INSERT INTO endereco (Morada, CodigoPostal, Localidade, Cidade, Pais) VALUES (@p0, @p1, @p2, @p3, @p4)", ValoresEndereco(s.Morada));
+                s.Morada.EnderecoId = InsereEndereco(con, tr, s.Morada);
                 s.PessoaId = Executa(con, tr, "INSERT INTO pessoa (NomeCompleto, NomeProprio, Apelido, DataNascimento, NIF, EnderecoId, Nacionalidade, NumeroCartaoCidadao, Profissao, Habilitacoes, EstadoCivil, Telemovel, Telefone, Email, Sexo) " +
                     "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)", ValoresPessoa(s));
                 s.SocioId = Executa(con, tr, "INSERT INTO socio (PessoaId, NumSocio, DataAdmissao, ImprimirNovoCartao) VALUES (@p0, @p1, @p2, @p3)",
@@ -143,7 +148,7 @@ namespace PELNORO
             BaseReturnValue result = Transacao((con, tr) =>
             {
                 if (s.Morada.EnderecoId == 0)
-                    s.Morada.EnderecoId = Executa(con, tr, "INSERT INTO endereco (Morada, CodigoPostal, Localidade, Cidade, Pais) VALUES (@p0, @p1, @p2, @p3, @p4)", ValoresEndereco(s.Morada));
+                    s.Morada.EnderecoId = InsereEndereco(con, tr, s.Morada);
                 else
                     Executa(con, tr, "UPDATE endereco SET Morada = @p0, CodigoPostal = @p1, Localidade = @p2, Cidade = @p3, Pais = @p4 WHERE EnderecoId = @p5", ValoresEndereco(s.Morada));
                 Executa(con, tr, "UPDATE pessoa SET NomeCompleto = @p0, NomeProprio = @p1, Apelido = @p2, DataNascimento = @p3, NIF = @p4, EnderecoId = @p5, Nacionalidade = @p6, " +
