@@ -68,6 +68,14 @@ namespace PELNORO
             return dr.IsDBNull(dr.GetOrdinal(coluna)) ? string.Empty : dr.GetString(coluna);
         }
 
+        /// <summary>
+        /// An id column that may be empty comes back as 0.
+        /// </summary>
+        private static int Inteiro(MySqlDataReader dr, string coluna)
+        {
+            return dr.IsDBNull(dr.GetOrdinal(coluna)) ? 0 : dr.GetInt32(coluna);
+        }
+
         private static DateTime? Data(MySqlDataReader dr, string coluna)
         {
             return dr.IsDBNull(dr.GetOrdinal(coluna)) ? (DateTime?)null : dr.GetDateTime(coluna);
@@ -222,7 +230,7 @@ namespace PELNORO
                 NIF = dr.IsDBNull(dr.GetOrdinal("NIF")) ? 0 : dr.GetInt64("NIF"),
                 Morada = new Endereco
                 {
-                    EnderecoId = dr.IsDBNull(dr.GetOrdinal("EnderecoId")) ? 0 : dr.GetInt32("EnderecoId"),
+                    EnderecoId = Inteiro(dr, "EnderecoId"),
                     Morada = Texto(dr, "Morada"),
                     CodigoPostal = Texto(dr, "CodigoPostal"),
                     Localidade = Texto(dr, "Localidade"),
@@ -367,11 +375,11 @@ namespace PELNORO
                 {
                     ReciboId = dr.GetInt32("ReciboId"),
                     NumRecibo = Texto(dr, "NumRecibo"),
-                    TipoSocioId = dr.IsDBNull(dr.GetOrdinal("TipoSocioId")) ? 0 : dr.GetInt32("TipoSocioId"),
+                    TipoSocioId = Inteiro(dr, "TipoSocioId"),
                     TipoSocio = Texto(dr, "NomeTipoSocio"),
-                    ModalidadeId = dr.IsDBNull(dr.GetOrdinal("ModalidadeId")) ? 0 : dr.GetInt32("ModalidadeId"),
+                    ModalidadeId = Inteiro(dr, "ModalidadeId"),
                     Modalidade = Texto(dr, "NomeModalidade"),
-                    LocalId = dr.IsDBNull(dr.GetOrdinal("LocalId")) ? 0 : dr.GetInt32("LocalId"),
+                    LocalId = Inteiro(dr, "LocalId"),
                     Local = Texto(dr, "NomeLocal"),
                     DataEmissao = dr.GetDateTime("DataEmissao"),
                     Descricao = Texto(dr, "Descricao"),
