@@ -98,6 +98,7 @@ namespace PELNORO
             this.dgTiposPagamentos.TabIndex = 52;
             this.dgTiposPagamentos.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTiposPagamentos_CellContentClick);
             this.dgTiposPagamentos.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTiposPagamentos_CellEndEdit);
+            this.dgTiposPagamentos.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgTiposPagamentos_CellFormatting);
             // 
             // TipoPagamento
             // 

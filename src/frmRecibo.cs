@@ -312,7 +312,9 @@ namespace PELNORO
                     {
                         _pagamento.TipoPagamento = _dgRow.Cells[0].FormattedValue.ToString();
                         int _int = 0;
-                        int.TryParse(_dgRow.Cells[0].Value.ToString(), out _int);
+                        // Windows leaves the picked item's id in Value; Mono leaves its name.
+                        if (!int.TryParse(_dgRow.Cells[0].Value.ToString(), out _int))
+                            _int = ((List<TipoPagamento>)TipoPagamento.DataSource).Where(t => t.Nome == _dgRow.Cells[0].Value.ToString()).Select(t => t.TipoPagamentoid).FirstOrDefault();
                         _pagamento.TipoPagamentoId = _int;
                         IsAdd = true;
                     }
@@ -353,6 +355,19 @@ namespace PELNORO
                 // throws.
                 _db_valor_pagar = _db_total - double.Parse(string.IsNullOrEmpty(txtTotalDesconto.Text) ? "0" : txtTotalDesconto.Text);
                 txtValorPagar.Text = string.Format("{0:0.00}", _db_valor_pagar).Replace(".00", "").Replace(",", "."); ;
+            }
+        }
+
+        /// <summary>
+        /// Names the payment type of an Item cell that holds its id: Windows has already done so
+        /// before this event, Mono has not.
+        /// </summary>
+        private void dgTiposPagamentos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == 0 && e.Value is int)
+            {
+                e.Value = ((List<TipoPagamento>)TipoPagamento.DataSource).Where(t => t.TipoPagamentoid == (int)e.Value).Select(t => t.Nome).FirstOrDefault();
+                e.FormattingApplied = true;
             }
         }
 

@@ -13,9 +13,10 @@ namespace PELNORO.Tests
     {
         /// <summary>
         /// The receipt's two files: the original with ORIGINAL and DUPLICADO on two pages, and the
-        /// side-by-side copy on one landscape page, which the desktop's opener was handed last.
+        /// side-by-side copy on one landscape page, which names the given items and which the
+        /// desktop's opener was handed last.
         /// </summary>
-        internal static void VerificaRecibo(string numRecibo, string nome)
+        internal static void VerificaRecibo(string numRecibo, string nome, params string[] itens)
         {
             string original = ConfigurationManager.DocumentsReciptPath + "Recibo N.º " + numRecibo.Replace('/', '_') + ".pdf";
             string lado = ConfigurationManager.DocumentsReciptPath + "Recibo N.º " + numRecibo.Replace('/', '_') + "_1.pdf";
@@ -28,6 +29,8 @@ namespace PELNORO.Tests
             Assert.Contains("DUPLICADO", texto);
             Assert.Contains(nome, texto);
             Assert.Contains("Tipo de Sócio: Efetivo", texto);
+            foreach (string item in itens)
+                Assert.Contains(item, texto);
             Assert.Equal(Path.GetFullPath(lado), Path.GetFullPath(Ui.Abertos().Last()));
         }
 
@@ -40,8 +43,7 @@ namespace PELNORO.Tests
                 frm.Show();
                 Ui.Chama(frm, "btnGuardarImprimir_Click");
             }
-            VerificaRecibo(r.NumRecibo, r.Socio.NomeCompleto);
-            Assert.Contains("Equipamento Desportivo", Ui.TextoPdf(ConfigurationManager.DocumentsReciptPath + "Recibo N.º " + r.NumRecibo.Replace('/', '_') + ".pdf"));
+            VerificaRecibo(r.NumRecibo, r.Socio.NomeCompleto, "Equipamento Desportivo");
         }
 
         [Fact]

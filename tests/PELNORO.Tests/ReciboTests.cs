@@ -10,15 +10,31 @@ namespace PELNORO.Tests
     public class ReciboTests
     {
         /// <summary>
-        /// A new receipt form (for the member, if any) with two payment lines typed in: Inscrição
-        /// 12,5 and Seguro Federativo 7.5.
+        /// A new receipt form as Recibos → Novo Recibo opens it, the member (if any) picked through
+        /// Pesquisar, with its payment lines typed in.
         /// </summary>
         internal static frmRecibo ReciboComLinhas(Socio s)
         {
-            frmRecibo frm = s == null ? new frmRecibo() : new frmRecibo(s);
+            frmRecibo frm = new frmRecibo();
             frm.Show();
+            if (s != null)
+            {
+                Ui.Chama(frm, "btnPesquisa_Click");
+                frmPesquisa pesquisa = Application.OpenForms.OfType<frmPesquisa>().Last();
+                Ui.Texto(pesquisa, "txtPesquisa", s.NomeCompleto);
+                Ui.Chama(pesquisa, "btnSelecionar_Click");
+            }
+            return ComLinhas(frm);
+        }
+
+        /// <summary>
+        /// Two payment lines, their Item cells as a user's pick leaves them: Inscrição 12,5 holds
+        /// the name, as under Mono; Seguro Federativo 7.5 the id, as under Windows.
+        /// </summary>
+        static frmRecibo ComLinhas(frmRecibo frm)
+        {
             DataGridView grid = Ui.Controlo<DataGridView>(frm, "dgTiposPagamentos");
-            grid.Rows.Add(1, "Quota", "12,5");
+            grid.Rows.Add("Inscrição", "Quota", "12,5");
             grid.Rows.Add(3, null, "7.5");
             Ui.Chama(frm, "dgTiposPagamentos_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 1));
             return frm;
@@ -33,28 +49,30 @@ namespace PELNORO.Tests
         }
 
         [Fact]
-        public void GuardaReciboQueListaNosPagamentosEReabreSoLeitura()
+        public void InserirNosPagamentosGuardaReciboQueListaAoFecharEReabreSoLeitura()
         {
             Socio s = Ui.NovoSocio();
             string num;
-            using (frmRecibo frm = ReciboComLinhas(s))
-            {
-                using (Modais m = new Modais(Modais.Botao(DialogResult.No)))
-                {
-                    Ui.Chama(frm, "btnGuardarImprimir_Click");
-                    Assert.Contains("Pretende enviar o email ao sócio '" + s.NomeCompleto + "'?", Assert.Single(m.Textos));
-                }
-                num = Ui.Controlo<TextBox>(frm, "txtNumRecibo").Text;
-                Assert.Matches(@"^\d+/" + DateTime.Today.Year + "$", num);
-                Assert.False(Ui.Controlo<DataGridView>(frm, "dgTiposPagamentos").Enabled);
-                Assert.Equal("Imprimir", Ui.Controlo<Button>(frm, "btnGuardarImprimir").Text);
-                PdfTests.VerificaRecibo(num, s.NomeCompleto);
-            }
-
             int reciboId;
             using (frmSocio frmS = new frmSocio(TipoForm.Actualizar, s.PessoaId))
             {
                 frmS.Show();
+                Ui.Chama(frmS, "menuInserir_Click");
+                using (frmRecibo frm = ComLinhas(Application.OpenForms.OfType<frmRecibo>().Last()))
+                {
+                    using (Modais m = new Modais(Modais.Botao(DialogResult.No)))
+                    {
+                        Ui.Chama(frm, "btnGuardarImprimir_Click");
+                        Assert.Contains("Pretende enviar o email ao sócio '" + s.NomeCompleto + "'?", Assert.Single(m.Textos));
+                    }
+                    num = Ui.Controlo<TextBox>(frm, "txtNumRecibo").Text;
+                    Assert.Matches(@"^\d+/" + DateTime.Today.Year + "$", num);
+                    Assert.False(Ui.Controlo<DataGridView>(frm, "dgTiposPagamentos").Enabled);
+                    Assert.Equal("Imprimir", Ui.Controlo<Button>(frm, "btnGuardarImprimir").Text);
+                    PdfTests.VerificaRecibo(num, s.NomeCompleto, "Inscrição", "Seguro Federativo");
+                    frm.Close();
+                }
+
                 DataGridViewRow linha = Assert.Single(Ui.Controlo<DataGridView>(frmS, "dgPagamentos").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                 Assert.Equal(num, linha.Cells["NumRecibo"].Value);
                 Assert.Equal(12.5m, Convert.ToDecimal(linha.Cells["Inscricao"].Value));
@@ -72,7 +90,8 @@ namespace PELNORO.Tests
                 leitura.Show();
                 Assert.Equal(num, Ui.Controlo<TextBox>(leitura, "txtNumRecibo").Text);
                 Assert.Equal(s.NomeCompleto, Ui.Controlo<TextBox>(leitura, "txtNome").Text);
-                Assert.Equal(2, Ui.Controlo<DataGridView>(leitura, "dgTiposPagamentos").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(new[] { "Inscrição", "Seguro Federativo" }, Ui.Controlo<DataGridView>(leitura, "dgTiposPagamentos").Rows.Cast<DataGridViewRow>()
+                    .Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].FormattedValue));
                 Assert.False(Ui.Controlo<TextBox>(leitura, "txtNome").Enabled);
                 Assert.True(Ui.Controlo<Button>(leitura, "btnGuardarImprimir").Enabled);
                 Assert.True(Ui.Controlo<Button>(leitura, "btnEmail").Enabled);
