@@ -18,6 +18,15 @@ namespace PELNORO
         public frmPesquisa()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lists on Load: Mono makes the grid's columns anew when the form is shown, losing what was
+        /// set on them before.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             Pesquisa();
         }
 

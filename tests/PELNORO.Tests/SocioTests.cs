@@ -87,6 +87,7 @@ namespace PELNORO.Tests
                 Ui.Chama(principal, "novoReciboToolStripMenuItem_Click");
                 Ui.Chama(principal, "pesquisarSocioToolStripMenuItem_Click");
                 frmPesquisa pesquisa = principal.MdiChildren.OfType<frmPesquisa>().Single();
+                Assert.Equal(new[] { "N.º Sócio", "Nome" }, Ui.Controlo<DataGridView>(pesquisa, "dgSocios").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 Ui.Texto(pesquisa, "txtPesquisa", s.NomeCompleto.Substring(4));
                 Assert.Equal(1, Ui.Controlo<DataGridView>(pesquisa, "dgSocios").Rows.Count);
 
