@@ -134,6 +134,15 @@ namespace PELNORO
             //DataGridView
             dgPagamentos.DataSource = null;
             dgPagamentos.DataSource = MySQL_DB.DevolvePagamentosBySocioId(_socio.SocioId);
+            // Under Mono a click on the new row leaves a "new row being edited" state that survives
+            // the rebind and hides the last row. Only a rebind that the grid starts itself, with the
+            // current cell on the new row, clears it. On Windows the new row has no DataBoundItem.
+            if (dgPagamentos.Rows[dgPagamentos.NewRowIndex].DataBoundItem != null)
+            {
+                dgPagamentos.CurrentCell = dgPagamentos.Rows[dgPagamentos.NewRowIndex].Cells[0];
+                dgPagamentos.BindingContext = null;
+                dgPagamentos.CurrentCell = dgPagamentos.Rows[0].Cells[0];
+            }
             dgPagamentos.Font = new Font("Microsoft Sans Serif", 7);
             
             // These column names must match the property names of the rows returned by

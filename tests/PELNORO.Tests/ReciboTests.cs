@@ -57,6 +57,9 @@ namespace PELNORO.Tests
             using (frmSocio frmS = new frmSocio(TipoForm.Actualizar, s.PessoaId))
             {
                 frmS.Show();
+                // The user's click on the payments grid's new row makes it current.
+                DataGridView pagamentos = Ui.Controlo<DataGridView>(frmS, "dgPagamentos");
+                pagamentos.CurrentCell = pagamentos.Rows[pagamentos.NewRowIndex].Cells["NumRecibo"];
                 Ui.Chama(frmS, "menuInserir_Click");
                 using (frmRecibo frm = ComLinhas(Application.OpenForms.OfType<frmRecibo>().Last()))
                 {
@@ -73,7 +76,7 @@ namespace PELNORO.Tests
                     frm.Close();
                 }
 
-                DataGridViewRow linha = Assert.Single(Ui.Controlo<DataGridView>(frmS, "dgPagamentos").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                DataGridViewRow linha = Assert.Single(pagamentos.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                 Assert.Equal(num, linha.Cells["NumRecibo"].Value);
                 Assert.Equal(12.5m, Convert.ToDecimal(linha.Cells["Inscricao"].Value));
                 Assert.Equal(7.5m, Convert.ToDecimal(linha.Cells["SeguroFederativo"].Value));
