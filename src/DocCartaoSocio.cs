@@ -30,10 +30,7 @@ namespace PELNORO
             
 
             //Data Extenso
-            System.Globalization.CultureInfo _coltura = new System.Globalization.CultureInfo("en-US");
-            // This constructor uses en-US month names while the member constructor uses pt-PT, so
-            // the same date gives a different month word depending on which constructor built the
-            // object.
+            System.Globalization.CultureInfo _coltura = new System.Globalization.CultureInfo("pt-PT");
             this._dataEmissaoExtenso = string.Format("Aveiro, {0} de {1} de {2}", this._dataEmissao.Day, this._dataEmissao.ToString("MMMM", _coltura), this._dataEmissao.Year);
         }
 

@@ -422,9 +422,9 @@ namespace PELNORO
             row1.Cells[0].MergeRight = 1;
             row1.Cells[2].AddParagraph(string.Format("{0} €", DadosRecibo.ValorPagar));
             row1.Cells[2].Shading.Color = MigraDocCore.DocumentObjectModel.Colors.LightGray;
-            // Draws a box around the amount column of the last three rows (Total, Desconto and
-            // Valor a pagar). Its start row is counted from the end, so it stays right however
-            // many payments there are.
+            // Draws a box around the amount column of the last two rows (Desconto and Valor a
+            // pagar). Its start row is counted from the end, so it stays right however many
+            // payments there are.
             tab.SetEdge(2, tab.Rows.Count - 2, 1, 2, Edge.Box, BorderStyle.Single, 0.75);
         }
 

@@ -294,7 +294,7 @@ namespace PELNORO
             // btnPesquisa
             // 
             this.btnPesquisa.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnPesquisa.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnPesquisa.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnPesquisa.Image = global::PELNORO.Properties.Resources._7715_16x16;
             this.btnPesquisa.Location = new System.Drawing.Point(700, 39);
             this.btnPesquisa.Name = "btnPesquisa";

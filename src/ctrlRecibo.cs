@@ -169,12 +169,13 @@ namespace PELNORO
                             double val = 0;
                             double.TryParse(r.Cells[2].Value.ToString(), out val);
                             _p.Valor = val;
-                            total += val;
+                            if (ok)
+                                total += val;
 
                         }
 
-                        // A row goes into ListaPagamentos only if an item type is chosen, but its
-                        // Valor has already been added to the total above.
+                        // A row goes into ListaPagamentos, and its Valor into the total above, only
+                        // if an item type is chosen.
                         if (ok)
                         {
                             _list.Add(_p);
@@ -185,7 +186,7 @@ namespace PELNORO
                     // The amount due is the line total minus the discount, and an empty discount
                     // counts as 0. For example, lines of 30 and 20 with a discount of 5 give a
                     // total of 50 and 45 to pay.
-                    double valpagar = total - double.Parse((string.IsNullOrEmpty(txtTotalDesconto.Text) ? "0" : txtTotalDesconto.Text));
+                    double valpagar = total - GetDoubleFromString(txtTotalDesconto.Text);
                     txtValorPagar.Text = valpagar.ToString();
 
                 }
@@ -204,13 +205,13 @@ namespace PELNORO
                 ColectDataFromUserControl();
 
                 _brv = MySQL_DB.InsereNovoRecibo(_recibo);
-                // The value returned by the insert becomes the receipt number shown on the form.
-                _recibo.NumRecibo = _brv.Value.ToString();
-                txtNumRecibo.Text = _recibo.NumRecibo;
                 if (_brv.IsInsertedSuccessfully)
                 {
-                    MessageBox.Show(_brv.Message);
+                    // The value returned by a successful insert becomes the receipt number shown
+                    // on the form.
                     _recibo.NumRecibo = _brv.Value.ToString();
+                    txtNumRecibo.Text = _recibo.NumRecibo;
+                    MessageBox.Show(_brv.Message);
                 }
                 else
                 {
@@ -264,6 +265,7 @@ namespace PELNORO
             frmPesquisa pesquisa = new frmPesquisa();
             pesquisa.FormClosing += new FormClosingEventHandler(pesquisa_FormClosing);
             pesquisa.ShowDialog();
+            pesquisa.Dispose();
         }
 
         /// <summary>

@@ -84,10 +84,10 @@ namespace PELNORO
 
             txtNumSocio.Text = _recibo.Socio.NumSocio.ToString();
             txtNome.Text = _recibo.Socio.NomeCompleto;
-            // The first history entry sets the type here; the search handler instead picks the
-            // entry with the latest DataFim.
-            if (_recibo.Socio.ListaHistoricoTipoSocio.Count > 0)
-                cbTipoSocio.SelectedValue = _recibo.Socio.ListaHistoricoTipoSocio.FirstOrDefault().TipoSocioId;
+            // The type stored with the receipt is shown; the search handler instead picks the
+            // history entry with the latest DataFim.
+            if (_recibo.TipoSocioId > 0)
+                cbTipoSocio.SelectedValue = _recibo.TipoSocioId;
             cbModalidade.SelectedValue = _recibo.ModalidadeId;
             cbPolo.SelectedValue = _recibo.LocalId;
             // DateTime.MinValue stands for no date, and today is shown instead.
@@ -201,16 +201,13 @@ namespace PELNORO
             {
                 ColectDataFromUserControl();
                 _brv = MySQL_DB.InsereNovoRecibo(_recibo);
-                // The number is taken from the result before success is checked, so the box shows
-                // it even when the insert fails.
-                _recibo.NumRecibo = _brv.Value.ToString();
-                txtNumRecibo.Text = _recibo.NumRecibo;
                 if (_brv.IsInsertedSuccessfully)
                 {
+                    // Only a saved receipt gets the number the insert returned.
+                    _recibo.NumRecibo = _brv.Value.ToString();
+                    txtNumRecibo.Text = _recibo.NumRecibo;
                     _resultSendEmail = MessageBox.Show(_brv.Message + "\nPretende enviar o email ao sócio '" + _recibo.Socio.NomeCompleto + "'?", "Mensagem",
                              MessageBoxButtons.YesNo);
-
-                    _recibo.NumRecibo = _brv.Value.ToString();
                 }
                 else
                 {
@@ -335,9 +332,10 @@ namespace PELNORO
                         db_val = Math.Round(db_val, 2);
                         _pagamento.Valor = db_val;
 
-                        // The value is added to the total even when the row has no item, although
-                        // only rows with an item go into ListaPagamentos.
-                        _db_total += db_val;
+                        // Only rows with an item go into ListaPagamentos, and only their values
+                        // into the total.
+                        if (IsAdd)
+                            _db_total += db_val;
                     }
 
                     if(IsAdd)
@@ -351,9 +349,9 @@ namespace PELNORO
                 txtTotal.Text = string.Format("{0:0.00}", _db_total).Replace(".00", "").Replace(",", ".");
 
                 double _db_valor_pagar;
-                // An empty discount counts as 0; any other text must parse, or double.Parse
-                // throws.
-                _db_valor_pagar = _db_total - double.Parse(string.IsNullOrEmpty(txtTotalDesconto.Text) ? "0" : txtTotalDesconto.Text);
+                // A dot or a comma may separate the discount's decimals; empty or unparseable text
+                // counts as 0.
+                _db_valor_pagar = _db_total - GetDoubleFromString(txtTotalDesconto.Text);
                 txtValorPagar.Text = string.Format("{0:0.00}", _db_valor_pagar).Replace(".00", "").Replace(",", "."); ;
             }
         }

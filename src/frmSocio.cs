@@ -170,13 +170,13 @@ namespace PELNORO
 
             lblCCError.Visible = string.IsNullOrEmpty(txtCartaoCidadao.Text);
 
-            lblNIFError.Visible = string.IsNullOrEmpty(txtNIF.Text);
+            lblNIFError.Visible = !long.TryParse(txtNIF.Text, out _);
 
             bool contactRQ = (!string.IsNullOrEmpty(txtTelefone.Text) || !string.IsNullOrEmpty(txtTelemovel.Text));
             
-            lblTelemovelError.Visible = (string.IsNullOrEmpty(txtTelemovel.Text) || !contactRQ);
+            lblTelemovelError.Visible = !contactRQ;
             
-            lblTelefoneError.Visible = (string.IsNullOrEmpty(txtTelefone.Text) || !contactRQ);
+            lblTelefoneError.Visible = !contactRQ;
 
             lblEmailError.Visible = string.IsNullOrEmpty(txtEmail.Text);
 
@@ -190,15 +190,15 @@ namespace PELNORO
                 _socio.NomeCompleto = txtNome.Text;
                 if (!string.IsNullOrEmpty(_socio.NomeCompleto))
                 {
-                    // Example: "Ana Maria Silva" gives NomeProprio "Ana" and Apelido "Silva". "Ana
-                    // Silva" has only two parts, so Apelido keeps its previous value. Repeated
-                    // spaces produce empty parts, and a trailing space makes Apelido empty.
+                    // Example: "Ana Maria Silva" gives NomeProprio "Ana" and Apelido "Silva", and so
+                    // does "Ana Silva". Repeated spaces produce empty parts, and a trailing space
+                    // makes Apelido empty.
                     string[] split_name = _socio.NomeCompleto.Split(' ');
                     if (split_name.Length >= 1)
                     {
                         _socio.NomeProprio = split_name[0];
                     }
-                    if (split_name.Length > 2)
+                    if (split_name.Length >= 2)
                     {
                         _socio.Apelido = split_name[split_name.Length - 1];
                     }
@@ -272,6 +272,8 @@ namespace PELNORO
                         // preview shown at construction.
                         _socio.NumSocio = MySQL_DB.DevolveNewNumSocio();
                         result = MySQL_DB.InsereNovoSocio(_socio);
+                        if (!result.IsInsertedSuccessfully)
+                            break;
                         //avisamos para forcar a actualizarmos a grelha na outra form
                         OnSelectedSocio(_socio.NumSocio, _socio.NomeCompleto);
 
@@ -289,7 +291,7 @@ namespace PELNORO
                         result = MySQL_DB.ActualizaSocio(_socio);
                         break;
                     case TipoForm.Consultar:
-                        break;
+                        return;
                     default:
                         break;
                 }

@@ -31,15 +31,14 @@ namespace PELNORO.pdfs
         public TextFrame _numSocioFrame { get; set; }
 
         /// <summary>
-        /// Fixed sample name and number; the written-out month uses en-US names, so the dated line
-        /// mixes Portuguese text with an English month.
+        /// Fixed sample name and number; the written-out month uses pt-PT names, as for a member.
         /// </summary>
         public DocCartaoSocio()
         {
             _nome = "Rui Miguel Costa Almeida";
             _numero = "999";
             _Observacao = string.Format("Este cartão de sócio provisório será válido por um periodo máximo de 12 meses após a data de emissão. \n O cartão de sócio deverá ser levantado na secretaria do polo do clube onde realizou a sua inscrição.\n");
-            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
+            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("pt-PT");
             _dataEmissaoExtenso = string.Format("Aveiro, {0} de {1} de {2}", _dataEmissao.Day, _dataEmissao.ToString("MMMM", culture), _dataEmissao.Year);
         }
         public DocCartaoSocio(Socio s)

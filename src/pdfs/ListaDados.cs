@@ -290,7 +290,7 @@ namespace PELNORO.pdfs
                     Size = 12
                 }
             };
-            paragraph2.AddText(String.Format("Lista de Segurados Pagos {0}\n", Ano));
+            paragraph2.AddText(String.Format("Lista de Segurados Não Pagos {0}\n", Ano));
             paragraph2.AddFormattedText(String.Format("{0} - {1}", Modalidade, Localidade), new Font()
             {
                 Bold = true,

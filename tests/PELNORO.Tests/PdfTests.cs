@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -37,7 +38,11 @@ namespace PELNORO.Tests
         [Fact]
         public void ImprimirReciboSoLeituraGeraOsPdfs()
         {
-            Recibo r = ReciboTests.ReciboGravado(Ui.NovoSocio());
+            // The member's first type differs from the receipt's own, Efetivo.
+            Socio s = Ui.NovoSocio();
+            s.ListaHistoricoTipoSocio.Add(new HistoricoTipoSocio { TipoSocioId = 2, ModalidadeId = 1, LocalId = 1, DataInicio = DateTime.Today });
+            Assert.True(MySQL_DB.ActualizaSocio(s).IsInsertedSuccessfully);
+            Recibo r = ReciboTests.ReciboGravado(s);
             using (frmRecibo frm = new frmRecibo(true, r.ReciboId))
             {
                 frm.Show();

@@ -63,6 +63,10 @@ namespace PELNORO.Tests
                 Ui.Chama(frmS, "menuInserir_Click");
                 using (frmRecibo frm = ComLinhas(Application.OpenForms.OfType<frmRecibo>().Last()))
                 {
+                    // A discount typed with a dot, then a payment cell edited again.
+                    Ui.Texto(frm, "txtTotalDesconto", "2.5");
+                    Ui.Chama(frm, "dgTiposPagamentos_CellEndEdit", null, new DataGridViewCellEventArgs(2, 0));
+                    Assert.Equal("17.50", Ui.Controlo<Control>(frm, "txtValorPagar").Text);
                     using (Modais m = new Modais(Modais.Botao(DialogResult.No)))
                     {
                         Ui.Chama(frm, "btnGuardarImprimir_Click");
@@ -86,6 +90,7 @@ namespace PELNORO.Tests
 
             Recibo gravado = MySQL_DB.DevolveReciboByReciboId(reciboId);
             Assert.Equal(20, gravado.Total);
+            Assert.Equal(17.5, gravado.ValorPagar);
             Assert.Equal(new[] { "Inscrição", "Seguro Federativo" }, gravado.ListaPagamentos.Select(p => p.TipoPagamento));
             Assert.Equal(s.Morada.Morada, gravado.Socio.Morada.Morada);
             using (frmRecibo leitura = new frmRecibo(true, reciboId))

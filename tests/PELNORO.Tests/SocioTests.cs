@@ -29,7 +29,7 @@ namespace PELNORO.Tests
         [Fact]
         public void RegistaNovoSocioEOGuardarSeguinteActualiza()
         {
-            string nome = "Rui Maria Registo" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string nome = "Rui Registo" + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (frmSocio frm = new frmSocio(TipoForm.Novo))
             {
                 frm.Show();
@@ -44,6 +44,7 @@ namespace PELNORO.Tests
                 Socio gravado = MySQL_DB.DevolveSocioByPessoaId(socio.PessoaId);
                 Assert.Equal(nome, gravado.NomeCompleto);
                 Assert.Equal("Rui", gravado.NomeProprio);
+                Assert.Equal(nome.Substring(4), gravado.Apelido);
                 Assert.Equal(socio.NumSocio, gravado.NumSocio);
                 Assert.Equal("Ílhavo", gravado.Morada.Localidade);
                 Assert.Equal((int)EstadoCivil.Casado, gravado.EstadoCivil);
@@ -68,10 +69,15 @@ namespace PELNORO.Tests
             {
                 frm.Show();
                 Ui.Texto(frm, "txtNome", "Sem Contactos");
+                Ui.Texto(frm, "txtNIF", "12A");
+                Ui.Texto(frm, "txtTelemovel", "919999999");
                 Ui.Chama(frm, "btnGuardar_Click");
                 Assert.Equal("Por favor preencha os campos assinalados.", Assert.Single(m.Textos));
                 Assert.True(Ui.Controlo<Label>(frm, "lblEmailError").Visible);
+                Assert.True(Ui.Controlo<Label>(frm, "lblNIFError").Visible);
                 Assert.False(Ui.Controlo<Label>(frm, "lblNomeError").Visible);
+                // One of the two phone numbers is enough.
+                Assert.False(Ui.Controlo<Label>(frm, "lblTelefoneError").Visible);
             }
             Assert.Equal(proximo, MySQL_DB.DevolveNewNumSocio());
         }
@@ -141,6 +147,17 @@ namespace PELNORO.Tests
             Assert.Null(h.DataFim);
             Assert.Equal("AP-77", Assert.Single(gravado.ListaSeguro).NApolice);
             Assert.Equal("Nota nova", Assert.Single(gravado.ListaOcorrencia).Descricao);
+
+            // A member opened only to be viewed is not saved.
+            using (frmSocio consulta = new frmSocio(TipoForm.Consultar, s.PessoaId))
+            using (Modais m = new Modais())
+            {
+                consulta.Show();
+                Ui.Texto(consulta, "txtMorada", "Rua Consultada");
+                Ui.Chama(consulta, "btnGuardar_Click");
+                Assert.Empty(m.Textos);
+            }
+            Assert.Equal("Rua Mudada, 9", MySQL_DB.DevolveSocioByPessoaId(s.PessoaId).Morada.Morada);
         }
     
         [Fact]
