@@ -44,7 +44,7 @@ namespace PELNORO
         {
             DateTime dataEmissao = DateTime.Now;
             DateTimeFormatInfo culturaDateTime = new CultureInfo("pt-PT").DateTimeFormat;
-            DataEmissaoExtenso = string.Format("Vila Exemplo, {0} de {1} de {2}", dataEmissao.Day, culturaDateTime.GetMonthName(dataEmissao.Month).ToString(), dataEmissao.Year);
+            DataEmissaoExtenso = string.Format("Vila Exemplo, {0} de {1} de {2}", dataEmissao.Day, culturaDateTime.GetMonthName(dataEmissao.Month), dataEmissao.Year);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace PELNORO
             NumeroRecibo = DadosRecibo.NumRecibo;
             DateTime dataEmissao = DateTime.Now;
             DateTimeFormatInfo culturaDateTime = new CultureInfo("pt-PT").DateTimeFormat;
-            DataEmissaoExtenso = string.Format("Vila Exemplo, {0} de {1} de {2}", dataEmissao.Day, culturaDateTime.GetMonthName(dataEmissao.Month).ToString(), dataEmissao.Year);
+            DataEmissaoExtenso = string.Format("Vila Exemplo, {0} de {1} de {2}", dataEmissao.Day, culturaDateTime.GetMonthName(dataEmissao.Month), dataEmissao.Year);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace PELNORO
             row2O.Cells[2].Format.Alignment = ParagraphAlignment.Center;
 
             paragraph = section.AddParagraph();
-            paragraph.Format.SpaceBefore = "1cm"; ;
+            paragraph.Format.SpaceBefore = "1cm";
             paragraph.Style = "Reference";
             paragraph.AddText(DataEmissaoExtenso);
             paragraph.Format.Alignment = ParagraphAlignment.Center;
@@ -298,7 +298,7 @@ namespace PELNORO
             row2D.Cells[2].Format.Alignment = ParagraphAlignment.Center;
 
             paragraph = section.AddParagraph();
-            paragraph.Format.SpaceBefore = "1cm"; ;
+            paragraph.Format.SpaceBefore = "1cm";
             paragraph.Style = "Reference";
             paragraph.AddText(DataEmissaoExtenso);
             paragraph.Format.Alignment = ParagraphAlignment.Center;

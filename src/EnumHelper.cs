@@ -24,7 +24,6 @@ namespace PELNORO
             // first one returned wins, and its declared spelling is used from here on.
             var enumName = tipo.GetEnumNames()
                 .Where(f => f.Equals(value, System.StringComparison.CurrentCultureIgnoreCase))
-                .Select(d => d)
                 .FirstOrDefault();
 
             if (enumName == null)

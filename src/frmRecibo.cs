@@ -9,7 +9,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using MySql.Data.MySqlClient;
 using System.Security.Cryptography;
-using System.Globalization;
 
 using PELNORO.pdfs;
 using PELNORO.EntityClasses;
@@ -321,9 +320,6 @@ namespace PELNORO
                     }
                     if (_dgRow.Cells[2].Value != null)
                     {
-                        CultureInfo _myCultureInfo = CultureInfo.InvariantCulture.Clone() as CultureInfo;
-                        _myCultureInfo.NumberFormat.NumberDecimalSeparator = ".";
-
                         // Commas become dots and then all dots become commas, so "12.5" and "12,5"
                         // both reach TryParse as "12,5". Text that fails to parse counts as 0.
                         string str_val = _dgRow.Cells[2].Value.ToString().Replace(",", ".");
@@ -352,7 +348,7 @@ namespace PELNORO
                 // A dot or a comma may separate the discount's decimals; empty or unparseable text
                 // counts as 0.
                 _db_valor_pagar = _db_total - GetDoubleFromString(txtTotalDesconto.Text);
-                txtValorPagar.Text = string.Format("{0:0.00}", _db_valor_pagar).Replace(".00", "").Replace(",", "."); ;
+                txtValorPagar.Text = string.Format("{0:0.00}", _db_valor_pagar).Replace(".00", "").Replace(",", ".");
             }
         }
 
@@ -374,10 +370,9 @@ namespace PELNORO
             double _db_val_total = 0.0;
             double _db_val_total_pagar = 0.0;
 
-            // A "{0:0.00}" format has no effect on a string argument, so the raw text is what gets
-            // parsed; unparseable text counts as 0.
-            double.TryParse(string.Format("{0:0.00}", txtTotal.Text).Replace(".", ","), out _db_val_total);
-            double.TryParse(string.Format("{0:0.00}", txtTotalDesconto.Text).Replace(".", ","), out _db_val_total_pagar);
+            // Unparseable text counts as 0.
+            double.TryParse(txtTotal.Text.Replace(".", ","), out _db_val_total);
+            double.TryParse(txtTotalDesconto.Text.Replace(".", ","), out _db_val_total_pagar);
             double _db_valor_pagar = _db_val_total - _db_val_total_pagar;
 
             txtValorPagar.Text = string.Format("{0:0.00}", _db_valor_pagar);

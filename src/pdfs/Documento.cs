@@ -32,7 +32,6 @@ namespace PELNORO.pdfs
               new System.Globalization.CultureInfo("pt-PT");
 
             DateTime dt = DateTime.Now;
-            System.Globalization.DateTimeFormatInfo fi = new System.Globalization.DateTimeFormatInfo();
             // Builds the date line in long form, e.g. 5 March 2024 gives "Vila Exemplo, 5 de março
             // de 2024", with the month name taken from the "pt" culture.
             this.DataEmissaoExtenso = string.Format("Vila Exemplo, {0} de {1} de {2}", dt.Day, new System.Globalization.CultureInfo("pt").DateTimeFormat.GetMonthName(dt.Month), dt.Year);
@@ -52,7 +51,6 @@ namespace PELNORO.pdfs
               new System.Globalization.CultureInfo("pt-PT");
 
             DateTime dt = DadosRecibo.DataEmissao;
-            System.Globalization.DateTimeFormatInfo fi = new System.Globalization.DateTimeFormatInfo();
             this.DataEmissaoExtenso = string.Format("Vila Exemplo, {0} de {1} de {2}", dt.Day, new System.Globalization.CultureInfo("pt").DateTimeFormat.GetMonthName(dt.Month), dt.Year);
         }
 
