@@ -56,7 +56,7 @@ namespace PELNORO
         /// </summary>
         public void GeraCartaoSocio()
         {
-            GenerateCartoSocioIXTABEXPath();
+            GenerateCartaoSocioIXTABEXPath();
             //Pdf
             PdfDocumentRenderer _pdfRender = new PdfDocumentRenderer();
             _pdfRender.Document = CreateCartaoSocio();
@@ -70,7 +70,7 @@ namespace PELNORO
             Process.Start(_filename);
         }
 
-        private static void GenerateCartoSocioIXTABEXPath()
+        private static void GenerateCartaoSocioIXTABEXPath()
         {
             //Cria a pasta caso não exista
             bool _isExists = System.IO.Directory.Exists(Classes.ConfigurationManager.DocumentsCartaoSocioPath);

@@ -486,18 +486,18 @@ namespace PELNORO
             // The "_1" file is the side-by-side version that gets opened; the plain file keeps one
             // page per copy. Both are overwritten if a receipt with the same number is generated
             // again.
-            string filename1 = PELNORO.Classes.ConfigurationManager.DocumentsReciptPath + "Recibo N.º " + DadosRecibo.NumRecibo.Replace('/', '_') + "_1.pdf";
+            string combinedFilename = PELNORO.Classes.ConfigurationManager.DocumentsReciptPath + "Recibo N.º " + DadosRecibo.NumRecibo.Replace('/', '_') + "_1.pdf";
 
             pdfRenderer.PdfDocument.Save(filename);
             pdfRenderer.PdfDocument.Close();
 
             // Must run after the first file is saved and closed, because the side-by-side file
             // reads its pages back from that saved file.
-            GenerateTwoPagesInOnePage(filename, filename1);
-            System.Diagnostics.Process.Start(filename1);
+            GenerateTwoPagesInOnePage(filename, combinedFilename);
+            System.Diagnostics.Process.Start(combinedFilename);
         }
 
-        private static void GenerateTwoPagesInOnePage(string filename, string filename1)
+        private static void GenerateTwoPagesInOnePage(string filename, string combinedFilename)
         {
             // SinglePage layout makes viewers show one landscape sheet at a time.
             PdfSharpCore.Pdf.PdfDocument document = new PdfSharpCore.Pdf.PdfDocument();
@@ -538,7 +538,7 @@ namespace PELNORO
                 }
             }
 
-            document.Save(filename1);
+            document.Save(combinedFilename);
         }
 
         private static void GenerateDocumentIXTABEXPath()

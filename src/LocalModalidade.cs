@@ -11,7 +11,7 @@ namespace PELNORO
         public int LocalModalidadeId { get; set; }
         public int LocalId { get; set; }
         public int ModalidadeId { get; set; }
-        public int AteltaId { get; set; }
+        public int AtletaId { get; set; }
         public DateTime DataInicio { get; set; }
         public DateTime? DataFim { get; set; }
         public string Observacoes { get; set; }

@@ -128,7 +128,7 @@ namespace PELNORO
         private static object[] ValoresPessoa(Socio s)
         {
             return new object[] { s.NomeCompleto, s.NomeProprio, s.Apelido, s.DataNascimento, s.NIF, s.Morada.EnderecoId,
-                s.Nacionalidade, s.NumeroCartaoCidado, s.Profissao, s.Habilitacoes, s.EstadoCivil, s.Telemovel, s.Telefone,
+                s.Nacionalidade, s.NumeroCartaoCidadao, s.Profissao, s.Habilitacoes, s.EstadoCivil, s.Telemovel, s.Telefone,
                 s.Email, s.Sexo, s.PessoaId };
         }
 
@@ -238,7 +238,7 @@ namespace PELNORO
                     Pais = Texto(dr, "Pais")
                 },
                 Nacionalidade = Texto(dr, "Nacionalidade"),
-                NumeroCartaoCidado = Texto(dr, "NumeroCartaoCidadao"),
+                NumeroCartaoCidadao = Texto(dr, "NumeroCartaoCidadao"),
                 Profissao = Texto(dr, "Profissao"),
                 Habilitacoes = Texto(dr, "Habilitacoes"),
                 EstadoCivil = dr.GetInt32("EstadoCivil"),

@@ -38,7 +38,7 @@ namespace PELNORO
 
         public string Nacionalidade { get; set; }
         
-        public string NumeroCartaoCidado { get; set; }
+        public string NumeroCartaoCidadao { get; set; }
         
         public string Profissao { get; set; }
         

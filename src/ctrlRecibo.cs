@@ -110,7 +110,7 @@ namespace PELNORO
             return _ret;
         }
 
-        private void ColectDataFromUserControl()
+        private void CollectDataFromUserControl()
         {
             // This is a placeholder. The real receipt number comes back from InsereNovoRecibo on
             // save.
@@ -202,7 +202,7 @@ namespace PELNORO
         {
             if (!IsReadOnly)
             {
-                ColectDataFromUserControl();
+                CollectDataFromUserControl();
 
                 _brv = MySQL_DB.InsereNovoRecibo(_recibo);
                 if (_brv.IsInsertedSuccessfully)

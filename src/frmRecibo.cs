@@ -131,7 +131,7 @@ namespace PELNORO
             return _db;
         }
 
-        private void ColectDataFromUserControl()
+        private void CollectDataFromUserControl()
         {
             // Placeholder number; after the insert it is replaced by the value the insert returns.
             _recibo.NumRecibo = "0";
@@ -198,7 +198,7 @@ namespace PELNORO
 
             if (!IsReadOnly)
             {
-                ColectDataFromUserControl();
+                CollectDataFromUserControl();
                 _brv = MySQL_DB.InsereNovoRecibo(_recibo);
                 if (_brv.IsInsertedSuccessfully)
                 {
@@ -307,11 +307,11 @@ namespace PELNORO
                     if (_dgRow.Cells[0].Value != null)
                     {
                         _pagamento.TipoPagamento = _dgRow.Cells[0].FormattedValue.ToString();
-                        int _int = 0;
+                        int _tipoPagamentoId = 0;
                         // Windows leaves the picked item's id in Value; Mono leaves its name.
-                        if (!int.TryParse(_dgRow.Cells[0].Value.ToString(), out _int))
-                            _int = ((List<TipoPagamento>)TipoPagamento.DataSource).Where(t => t.Nome == _dgRow.Cells[0].Value.ToString()).Select(t => t.TipoPagamentoid).FirstOrDefault();
-                        _pagamento.TipoPagamentoId = _int;
+                        if (!int.TryParse(_dgRow.Cells[0].Value.ToString(), out _tipoPagamentoId))
+                            _tipoPagamentoId = ((List<TipoPagamento>)TipoPagamento.DataSource).Where(t => t.Nome == _dgRow.Cells[0].Value.ToString()).Select(t => t.TipoPagamentoid).FirstOrDefault();
+                        _pagamento.TipoPagamentoId = _tipoPagamentoId;
                         IsAdd = true;
                     }
                     if (_dgRow.Cells[1].Value != null)
@@ -368,12 +368,12 @@ namespace PELNORO
         private void txtTotalDesconto_TextChanged(object sender, EventArgs e)
         {
             double _db_val_total = 0.0;
-            double _db_val_total_pagar = 0.0;
+            double _db_val_desconto = 0.0;
 
             // Unparseable text counts as 0.
             double.TryParse(txtTotal.Text.Replace(".", ","), out _db_val_total);
-            double.TryParse(txtTotalDesconto.Text.Replace(".", ","), out _db_val_total_pagar);
-            double _db_valor_pagar = _db_val_total - _db_val_total_pagar;
+            double.TryParse(txtTotalDesconto.Text.Replace(".", ","), out _db_val_desconto);
+            double _db_valor_pagar = _db_val_total - _db_val_desconto;
 
             txtValorPagar.Text = string.Format("{0:0.00}", _db_valor_pagar);
         }

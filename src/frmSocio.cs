@@ -67,11 +67,11 @@ namespace PELNORO
             if (pessoaid > 0)
             {
                 _socio = MySQL_DB.DevolveSocioByPessoaId(pessoaid);
-                LoadFileds();
+                LoadFields();
             }
         }
     
-        private void LoadFileds()
+        private void LoadFields()
         {
             txtNumSocio.Text = _socio.NumSocio.ToString();
             txtNome.Text = _socio.NomeCompleto;
@@ -84,7 +84,7 @@ namespace PELNORO
 
             dtDataNascimento.Value = _socio.DataNascimento;
             txtNacionalidade.Text = _socio.Nacionalidade;
-            txtCartaoCidadao.Text = _socio.NumeroCartaoCidado;
+            txtCartaoCidadao.Text = _socio.NumeroCartaoCidadao;
             txtNIF.Text = _socio.NIF.ToString();
             // The index is used as the enum value. This round trip with the save path holds only
             // while the Sexo values run 0, 1, 2… in order. Enum.GetValues lists values sorted, not
@@ -234,7 +234,7 @@ namespace PELNORO
                 _socio.Nacionalidade = txtNacionalidade.Text;
 
                 //Cartão de cidadão
-                _socio.NumeroCartaoCidado = txtCartaoCidadao.Text;
+                _socio.NumeroCartaoCidadao = txtCartaoCidadao.Text;
 
                 //NIF
                 if (!string.IsNullOrEmpty(txtNIF.Text))

@@ -58,7 +58,7 @@ namespace PELNORO.pdfs
         /// </summary>
         public void GeraCartaoSocio()
         {
-            GenerateCartoSocioIXTABEXPath();
+            GenerateCartaoSocioIXTABEXPath();
 
             PdfDocumentRenderer renderer = new PdfDocumentRenderer();
             renderer.Document = CreateCartaoSocio();
@@ -77,7 +77,7 @@ namespace PELNORO.pdfs
         /// <summary>
         /// CreateDirectory also creates missing parent folders.
         /// </summary>
-        static void GenerateCartoSocioIXTABEXPath()
+        static void GenerateCartaoSocioIXTABEXPath()
         {
             bool exists = Directory.Exists(ConfigurationManager.DocumentsCartaoSocioPath);
 

@@ -573,7 +573,7 @@ namespace PELNORO.pdfs
         /// the right half. An odd last page is left alone on its page. Each source page is scaled
         /// into half the width of the landscape page.
         /// </summary>
-        private static void GenerateTwoPagesInOnePage(string filename, string filename1)
+        private static void GenerateTwoPagesInOnePage(string filename, string combinedFilename)
         {
             PdfSharpCore.Pdf.PdfDocument docu = new PdfSharpCore.Pdf.PdfDocument(); // new instance
             docu.PageLayout = PdfSharpCore.Pdf.PdfPageLayout.SinglePage; // prevent one page from covering the other
@@ -606,7 +606,7 @@ namespace PELNORO.pdfs
                 }
             }
 
-            docu.Save(filename1); // save new document
+            docu.Save(combinedFilename); // save new document
             docu.Close();
             docu.Dispose();
         }

@@ -67,7 +67,7 @@ namespace PELNORO.Tests
             s.NumSocio = MySQL_DB.DevolveNewNumSocio();
             s.DataNascimento = new DateTime(1990, 5, 1);
             s.NIF = 123456789;
-            s.NumeroCartaoCidado = "12345678";
+            s.NumeroCartaoCidadao = "12345678";
             s.Telefone = "234000000";
             s.Telemovel = "910000000";
             s.Email = email;
