@@ -103,14 +103,14 @@ namespace PELNORO.pdfs
         void CreatePageCard()
         {
             int pageWidth = 210;
-            int pageHeigth = 297;
+            int pageHeight = 297;
 
             #region Page Definition & Layout
 
             // Each card gets its grid share of the A4 page less 2 mm per card, using integer
             // millimetres so the remainder is dropped; with 2 columns, (210 - 4) / 2 = 103 mm.
             int cardWidth = (pageWidth - (2 * quantidadeHorizontal)) / quantidadeHorizontal;
-            int cardHeigth = (pageHeigth - (2 * quantidadeVertical)) / quantidadeVertical;
+            int cardHeight = (pageHeight - (2 * quantidadeVertical)) / quantidadeVertical;
 
             Section section = document.AddSection();
 
@@ -164,7 +164,7 @@ namespace PELNORO.pdfs
                     // before rendering.
                     card_Image[counter] = cellsTable[counter].AddImage(ImageSource.FromFile(pathFicheiro));
                     card_Image[counter].Width = cardWidth + "mm";
-                    card_Image[counter].Height = cardHeigth + "mm";
+                    card_Image[counter].Height = cardHeight + "mm";
                     card_Image[counter].RelativeHorizontal = MigraDocCore.DocumentObjectModel.Shapes.RelativeHorizontal.Column;
                     card_Image[counter].RelativeVertical = MigraDocCore.DocumentObjectModel.Shapes.RelativeVertical.Line;
 
